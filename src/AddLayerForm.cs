@@ -75,6 +75,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             {
                 ds.Add(new KeyValuePair<CustomerLayerCatogary, string>(catogary, EnumHelper.GetDescription(catogary)));
             }
+            // Binding the same list again does not refresh the combo box, so it is unbound first.
+            cmbFileType.DataSource = null;
             // Items show their description text (Value), while SelectedValue yields the enum
             // (Key), which _UpdateUI and CatogaryType cast back.
             cmbFileType.DisplayMember = "Value";

@@ -265,7 +265,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     LANNOLOR.MapSuite.UserControls.Symbology.ImageCombobox.ComboBoxItem newItem = null;
                     // Matches by key. When no key matches, newItem stays null and the selection is
                     // cleared.
-                    foreach (var item in this.cmbSymbolName.Items.ItemsBase)
+                    foreach (LANNOLOR.MapSuite.UserControls.Symbology.ImageCombobox.ComboBoxItem item in this.cmbSymbolName.Items.ItemsBase)
                     {
                         if (item.Key == bitmapData.BitmapName)
                         {

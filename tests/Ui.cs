@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The screens share one display and message loop, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
+{
+    /// <summary>
+    /// Drives the screens as a person would: hosts a control on a shown form, finds its parts by
+    /// name, and answers the modal dialogs it opens.
+    /// </summary>
+    internal static class Ui
+    {
+        /// <summary>
+        /// Puts the control on a shown form, as a host does.
+        /// </summary>
+        public static T Host<T>(T control) where T : Control
+        {
+            var form = new Form { Width = control.Width + 40, Height = control.Height + 60 };
+            form.Controls.Add(control);
+            form.Show();
+            return control;
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs the action and answers, in order, the modal dialogs it opens. Returns what each
+        /// dialog said: a message box's message, else the dialog's title.
+        /// </summary>
+        public static List<string> Answer(Action action, params Action<Form>[] answers)
+        {
+            var said = new List<string>();
+            var open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(x => !open.Contains(x) && x.Visible);
+                if (dialog == null || said.Count >= answers.Length)
+                    return;
+                open.Add(dialog);
+                // Mono's message box draws its text itself and keeps it in this field.
+                FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
+                answers[said.Count - 1](dialog);
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return said;
+        }
+
+        public static Action<Form> Click(string buttonText)
+        {
+            return dialog => AllControls(dialog).OfType<Button>().First(x => x.Text == buttonText).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers a file dialog with a file, chosen under its filterIndex-th filter (from 1).
+        /// </summary>
+        public static Action<Form> ChooseFile(string fileName, int filterIndex = 1)
+        {
+            return dialog =>
+            {
+                var combos = dialog.Controls.OfType<ComboBox>().ToList();
+                combos.Single(x => x.GetType() == typeof(ComboBox) && x.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filterIndex - 1;
+                combos.Single(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                Click("Open")(dialog);
+            };
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in AllControls(child))
+                    yield return grandChild;
+            }
+        }
+    }
+}
