@@ -83,7 +83,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             var basicOption = uiData as ISymbologyBasicOptionScope;
             if (basicOption != null)
             {
-                // The custom colour box is hidden by default for every mode. Only Graduated_Size
+                // The custom colour box is hidden by default for every mode. Only Graduated_Color
                 // shows it, and only when the data also carries category settings.
                 cbCustomGraduatedColor.Visible=false;
                 switch (basicOption.SymbologyType)
@@ -96,7 +96,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         panelDefaultColor.Visible = false;
                         panelDefaultSize.Visible = false;
                         break;
-                    case SymbologyOption.Graduated_Color:
+                    case SymbologyOption.Graduated_Size:
                         symbolSizeControl.Visible = true;
                         // The size range takes the place of the hidden single point size row.
                         symbolSizeControl.Location=panelSize.Location;
@@ -107,7 +107,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         panelDefaultSize.Visible = false;
                         panelDefaultSize.Location = panelDefaultColor.Location;
                         break;
-                    case SymbologyOption.Graduated_Size:
+                    case SymbologyOption.Graduated_Color:
                         symbolSizeControl.Visible = false;
                         // The colour ramp takes the place of the hidden fill colour row.
                         colorPicker.Location = panelColor.Location;
