@@ -17,7 +17,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
     /// <summary>
     /// The control of symbol editor for classify output, supports unique values, graduated color and graduated size.
     /// </summary>
-    internal class SymbolClassifyPropertyControl : SymbologyUIControlBase,ISymbolUIControl
+    public class SymbolClassifyPropertyControl : SymbologyUIControlBase,ISymbolUIControl
     {
         private string _cellOriginalValue;
         private ComboBox _tempCombobox;
@@ -149,7 +149,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     this.cmbField.DisplayMember = "Value";
                     this.cmbField.ValueMember = "Key";
                     
-                    var tars = validFields.Find(x => x.Value == advProps.SymbolField);
+                    var tars = validFields.Find(x => x.Key == advProps.SymbolField);
                     // Find returns a default pair with a null Value when the stored field is not
                     // in the list. In that case the field is reset to whatever the combo box
                     // selects after binding.
@@ -289,7 +289,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
         private void dataGridViewSelect_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (!this.dataGridViewSelect.IsCurrentCellDirty)
+            // Only a cell being edited is checked. (Mono never reports a cell as dirty, so
+            // IsCurrentCellDirty would skip every check there.)
+            if (!this.dataGridViewSelect.IsCurrentCellInEditMode)
             {
                 return;
             }
@@ -619,7 +621,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 {
                     ISymbologyBasicOptionScope symbolOption = this.SymbologyProperty as ISymbologyBasicOptionScope;
                     var celData = this.dataGridViewSelect[e.ColumnIndex, e.RowIndex];
-                    string curVal = celData.FormattedValue.ToString();
+                    // The edited value: Mono raises CellValidated before it stores the value in the
+                    // cell and its row.
+                    string curVal = celData.EditedFormattedValue.ToString();
                     var classifySettings = this._GetSpecifiedElementsByClassifyType(this.SymbologyProperty as ISymbologyCategorySettings, symbolOption.SymbologyType);
                     ISymbologyCategorySetting setting = classifySettings.Find(x => x.SymbolFeature == item.Symbol);
                     // Unique-value edits are not written here; for enum fields the combo box
@@ -630,7 +634,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         {
                             if (setting.Value != curVal && !item.IsDefaultStyle)
                             {
-                                setting.Value = curVal;
+                                setting.Value = item.BreakValue = curVal;
                                 item.Description = setting.Description = _GetGridRowDescription(e.RowIndex, (this.SymbologyProperty as ISymbologyCategorySettings).SymbolField);
 
                                 if(e.RowIndex>0)
@@ -1730,7 +1734,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     var validFields = advProps.GetAllFieldsForClassify(symbologyType).ToList();
                     this.BeginSetData();
                     this.cmbField.DataSource = validFields;
-                    var tars = validFields.FindAll(x => x.Value == advProps.SymbolField);
+                    var tars = validFields.FindAll(x => x.Key == advProps.SymbolField);
                     if (tars.Count > 0)
                     {
                         this.cmbField.SelectedValue = advProps.SymbolField;

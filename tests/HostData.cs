@@ -60,8 +60,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
     public class PointBitmap : ISymbologyPointBitmap
     {
-        public Dictionary<string, string> ResourceBitmapNames { get; } = new Dictionary<string, string> { { "pin", "Pin" }, { "flag", "Flag" } };
-        public Func<string, Image> GetResourceBitmap { get { return key => new Bitmap(16, 16); } }
+        // Settable, so that the editors' property copies carry them.
+        public Dictionary<string, string> ResourceBitmapNames { get; set; } = new Dictionary<string, string> { { "pin", "Pin" }, { "flag", "Flag" } };
+        public Func<string, Image> GetResourceBitmap { get; set; } = key => new Bitmap(16, 16);
         public string BitmapName { get; set; }
     }
 
@@ -92,6 +93,22 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
     /// </summary>
     public abstract class Layer : Data, ISymbologyBasicOptionScope, ISymbologyCategorySettings
     {
+        /// <summary>
+        /// The layer's fields, by key: a population and a kind of place, whose keys differ from
+        /// their descriptions.
+        /// </summary>
+        public static readonly Dictionary<string, FieldValueType> Fields = new Dictionary<string, FieldValueType>
+        {
+            { "POP", new FieldValueType { FieldType = typeof(int), FieldValuesDescriptions = new Dictionary<string, string> { { "100", "100" }, { "900", "900" }, { "250", "250" } } } },
+            { "KIND", new FieldValueType { FieldType = typeof(string), IsEnumEnable = true, FieldValuesDescriptions = new Dictionary<string, string> { { "c", "City" }, { "t", "Town" }, { "v", "Village" } } } },
+        };
+
+        protected Layer()
+        {
+            GetFieldValueTypeFromName = key => Fields[key];
+            GetAllFieldsForClassify = mode => new Dictionary<string, string> { { "POP", "Population" }, { "KIND", "Kind of place" } };
+        }
+
         public SymbologyOption SymbologyType { get; set; }
         public bool ShowSymbol { get; set; } = true;
         public ISymbologyGraduatedColorSpecific GraduatedColorRamp { get; } = new Ramp();

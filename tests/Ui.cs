@@ -33,35 +33,48 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         }
 
         /// <summary>
-        /// Runs the action and answers, in order, the modal dialogs it opens. Returns what each
-        /// dialog said: a message box's message, else the dialog's title.
+        /// Runs the action and answers, in order, the modal dialogs it opens, a dialog opened by an
+        /// answer included. Returns what each dialog said: a message box's message, else its title.
         /// </summary>
         public static List<string> Answer(Action action, params Action<Form>[] answers)
         {
             var said = new List<string>();
-            var open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(x => !open.Contains(x) && x.Visible);
-                if (dialog == null || said.Count >= answers.Length)
-                    return;
-                open.Add(dialog);
-                // Mono's message box draws its text itself and keeps it in this field.
-                FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
-                answers[said.Count - 1](dialog);
-            };
-            timer.Start();
+            var timers = new List<Timer>();
+            Watch(said, answers, new HashSet<Form>(Application.OpenForms.Cast<Form>()), timers);
             try
             {
                 action();
             }
             finally
             {
-                timer.Dispose();
+                timers.ForEach(x => x.Dispose());
             }
             return said;
+        }
+
+        /// <summary>
+        /// Waits for the next dialog with a timer of its own, since a timer does not tick again
+        /// while its answer waits in a nested dialog.
+        /// </summary>
+        private static void Watch(List<string> said, Action<Form>[] answers, HashSet<Form> open, List<Timer> timers)
+        {
+            var timer = new Timer { Interval = 50 };
+            timers.Add(timer);
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(x => !open.Contains(x) && x.Visible);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                open.Add(dialog);
+                // Mono's message box draws its text itself and keeps it in this field.
+                FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                said.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
+                if (said.Count < answers.Length)
+                    Watch(said, answers, open, timers);
+                answers[said.Count - 1](dialog);
+            };
+            timer.Start();
         }
 
         public static Action<Form> Click(string buttonText)
