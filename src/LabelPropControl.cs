@@ -9,7 +9,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
     /// <summary>
     /// User control to show symbology label property UI.
     /// </summary>
-    internal class LabelPropControl : SymbologyUIControlBase, ILabelUIControl
+    public class LabelPropControl : SymbologyUIControlBase, ILabelUIControl
     {
         // Used for enabling/disabling specific controls regardless of visibility of the group.
         /// <summary>
@@ -34,7 +34,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void cbLabelField_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            ControlChanged(() => ((ISymbologyLabel)SymbologyProperty).LabelField = cbLabelField.Text, "LabelField");
+            ControlChanged(() => ((ISymbologyLabel)SymbologyProperty).LabelField = cbLabelField.SelectedValue.ToString(), "LabelField");
         }
 
         private void spinboxfontSize_ValueChanged(object sender, System.EventArgs e)

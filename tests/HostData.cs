@@ -160,4 +160,13 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             { SymbologyOption.Predefined, new Polygon() },
         };
     }
+
+    public class LabelSetting : Data, ISymbologyLabel
+    {
+        public string LabelField { get; set; } = "POP";
+        public Color FontColor { get; set; } = Color.Black;
+        public int FontSize { get; set; } = 10;
+        public bool LabelVisible { get; set; } = true;
+        public Dictionary<string, string> AllLabelFieldsDescription { get; } = new Dictionary<string, string> { { "NAME", "Place name" }, { "POP", "Population" } };
+    }
 }
