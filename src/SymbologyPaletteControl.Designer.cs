@@ -143,6 +143,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             resources.ApplyResources(this.checkBoxVisble, "checkBoxVisble");
             this.checkBoxVisble.Name = "checkBoxVisble";
             this.checkBoxVisble.UseVisualStyleBackColor = true;
+            this.checkBoxVisble.CheckedChanged += new System.EventHandler(this.checkBoxVisble_CheckedChanged);
             // 
             // muPalette
             // 

@@ -45,8 +45,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         {
             var grid = Ui.Find<DataGridView>(editor, "dataGridViewSelect");
             grid.CurrentCell = grid[0, row];
-            MethodInfo raise = typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            return Ui.Answer(() => raise.Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) }), answers);
+            return Ui.Answer(() => Ui.Raise(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, row)), answers);
         }
 
         private static string[] Rows(Layer layer)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using LANNOLOR.Generic.MikeZero.MzChart;
 using LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface;
 using LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface.Utility;
 
@@ -168,5 +169,13 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         public int FontSize { get; set; } = 10;
         public bool LabelVisible { get; set; } = true;
         public Dictionary<string, string> AllLabelFieldsDescription { get; } = new Dictionary<string, string> { { "NAME", "Place name" }, { "POP", "Population" } };
+    }
+
+    public class PaletteSetting : Data, ISymbologyPalette
+    {
+        public bool ShowSymbol { get; set; } = true;
+        public ColorPaletteOption ColorPaletteOption { get; set; }
+        public int Transparency { get; set; }
+        public MzPalette Palette { get; set; } = new MzPalette();
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface;
@@ -122,8 +121,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             var drawn = new Bitmap(100, 20);
             using (Graphics g = Graphics.FromImage(drawn))
             {
-                var e = new DrawItemEventArgs(g, combo.Font, new Rectangle(0, 0, 100, 20), 0, DrawItemState.None);
-                typeof(ImagedComboBox).GetMethod("OnDrawItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { e });
+                Ui.Raise(combo, "OnDrawItem", new DrawItemEventArgs(g, combo.Font, new Rectangle(0, 0, 100, 20), 0, DrawItemState.None));
             }
             Assert.Equal(Color.Red.ToArgb(), drawn.GetPixel(8, 10).ToArgb());
 

@@ -77,22 +77,32 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Raises an event of the control the way its own input handling does, through its
+        /// protected On... method: a pick from a list, a double-click, a menu click.
+        /// </summary>
+        public static void Raise(Control control, string onMethod, EventArgs e)
+        {
+            control.GetType().GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
         public static Action<Form> Click(string buttonText)
         {
             return dialog => AllControls(dialog).OfType<Button>().First(x => x.Text == buttonText).PerformClick();
         }
 
         /// <summary>
-        /// Answers a file dialog with a file, chosen under its filterIndex-th filter (from 1).
+        /// Answers a file dialog with a file, chosen under its filterIndex-th filter (from 1), and
+        /// its Open or Save button.
         /// </summary>
-        public static Action<Form> ChooseFile(string fileName, int filterIndex = 1)
+        public static Action<Form> ChooseFile(string fileName, int filterIndex = 1, string button = "Open")
         {
             return dialog =>
             {
                 var combos = dialog.Controls.OfType<ComboBox>().ToList();
                 combos.Single(x => x.GetType() == typeof(ComboBox) && x.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filterIndex - 1;
                 combos.Single(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                Click("Open")(dialog);
+                Click(button)(dialog);
             };
         }
 
