@@ -9,7 +9,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 {
     // The host's side of the data contracts: plain classes, as a map program would write them.
 
-    public abstract class Data : ISymbologyUIControlData
+    public abstract class HostData : ISymbologyUIControlData
     {
         public bool Validation(out string msg)
         {
@@ -18,7 +18,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         }
     }
 
-    public class Point : Data, ISymbologyPointFeatureStyle
+    public class Point : HostData, ISymbologyPointFeatureStyle
     {
         public FeatureType FeatureType { get { return FeatureType.Point; } }
         public Color FillColor { get; set; } = Color.Red;
@@ -31,7 +31,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         public SymbolStyle SymbolStyle { get; set; }
     }
 
-    public class Polyline : Data, ISymbologyPolylineFeatureStyle
+    public class Polyline : HostData, ISymbologyPolylineFeatureStyle
     {
         public FeatureType FeatureType { get { return FeatureType.Polyline; } }
         public Color FillColor { get; set; } = Color.Blue;
@@ -49,7 +49,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         public ISymbologyPointBitmap Bitmap { get; set; } = new PointBitmap();
     }
 
-    public class Polygon : Data, ISymbologyPolygonFeatureStyle
+    public class Polygon : HostData, ISymbologyPolygonFeatureStyle
     {
         public FeatureType FeatureType { get { return FeatureType.Polygon; } }
         public Color FillColor { get; set; } = Color.Green;
@@ -67,13 +67,13 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         public string BitmapName { get; set; }
     }
 
-    public class Ramp : Data, ISymbologyGraduatedColorSpecific
+    public class Ramp : HostData, ISymbologyGraduatedColorSpecific
     {
         public ColorRamp ColorRamp { get; set; } = new ColorRamp { FromColor = Color.FromArgb(0, 0, 255), ToColor = Color.FromArgb(255, 0, 0) };
         public bool Invert { get; set; }
     }
 
-    public class SizeRange : Data, ISymbologyGraduatedSizeSpecific
+    public class SizeRange : HostData, ISymbologyGraduatedSizeSpecific
     {
         public float SizeFrom { get; set; } = 2;
         public float SizeTo { get; set; } = 10;
@@ -92,7 +92,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
     /// A layer's settings: its mode, a style per mode, the graduated ramp and range, and its
     /// classification.
     /// </summary>
-    public abstract class Layer : Data, ISymbologyBasicOptionScope, ISymbologyCategorySettings
+    public abstract class Layer : HostData, ISymbologyBasicOptionScope, ISymbologyCategorySettings
     {
         /// <summary>
         /// The layer's fields, by key: a population and a kind of place, whose keys differ from
@@ -162,7 +162,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         };
     }
 
-    public class LabelSetting : Data, ISymbologyLabel
+    public class LabelSetting : HostData, ISymbologyLabel
     {
         public string LabelField { get; set; } = "POP";
         public Color FontColor { get; set; } = Color.Black;
@@ -171,7 +171,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         public Dictionary<string, string> AllLabelFieldsDescription { get; } = new Dictionary<string, string> { { "NAME", "Place name" }, { "POP", "Population" } };
     }
 
-    public class PaletteSetting : Data, ISymbologyPalette
+    public class PaletteSetting : HostData, ISymbologyPalette
     {
         public bool ShowSymbol { get; set; } = true;
         public ColorPaletteOption ColorPaletteOption { get; set; }
