@@ -149,7 +149,6 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
     [Flags]
     public enum BasicSymbolControlFlags
     {
-        None = 0,
         FillColor = 1,
         /// <summary>
         /// A line's colour is its FillColor.
