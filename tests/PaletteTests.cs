@@ -49,12 +49,6 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             return Ui.Answer(() => Ui.Raise(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[item])), answers);
         }
 
-        private static List<string> Validate(TextBox box, string text)
-        {
-            box.Text = text;
-            return Ui.Answer(() => box.FindForm().ValidateChildren(), x => x.Close());
-        }
-
         [Fact]
         public void PaletteControlEditsVisibilityDisplayTransparencyAndItsPaletteMenu()
         {
@@ -73,7 +67,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
             Ui.Find<ComboBox>(control, "comboPaletteShowOption").SelectedIndex = 1;
             Assert.Equal(ColorPaletteOption.Discrete, data.ColorPaletteOption);
-            Assert.Empty(Validate(Ui.Find<TextBox>(control, "textBoxTrans"), "30"));
+            Assert.Empty(Ui.Validate(Ui.Find<TextBox>(control, "textBoxTrans"), "30"));
             Assert.Equal(30, data.Transparency);
 
             // Edit: the wizard shows the palette; its OK replaces it.
@@ -117,7 +111,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             var display = Ui.Find<ComboBox>(control, "comboPaletteShowOption");
             display.SelectedIndex = 1;
             Ui.Raise(display, "OnSelectionChangeCommitted", EventArgs.Empty);
-            Assert.Empty(Validate(Ui.Find<TextBox>(control, "textBoxTrans"), "40"));
+            Assert.Empty(Ui.Validate(Ui.Find<TextBox>(control, "textBoxTrans"), "40"));
             Menu(control, 1, dialog =>
             {
                 Ui.Find<DataGridView>(dialog, "gridEntries").Rows.RemoveAt(5);
@@ -167,9 +161,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             palette.SymbologyProperty = data;
             var box = Ui.Find<TextBox>(palette, "textBoxTrans");
             var errors = (ErrorProvider)typeof(SymbologyPaletteControl).GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(palette);
-            Validate(box, "150");
+            Ui.Validate(box, "150");
             Assert.Equal("Tranparency must be in range [0, 100].", errors.GetError(box));
-            Validate(box, "much");
+            Ui.Validate(box, "much");
             Assert.Equal("Please input float value.", errors.GetError(box));
             Assert.Equal(0, data.Transparency);
 
@@ -177,9 +171,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             var terrain = Ui.Host(new DEMSymbologyControl());
             terrain.SetControlUIData(terrainData);
             box = Ui.Find<TextBox>(terrain, "textBoxTrans");
-            Assert.Equal(new[] { "Transparency must be in [0, 100]" }, Validate(box, "150"));
+            Assert.Equal(new[] { "Transparency must be in [0, 100]" }, Ui.Validate(box, "150"));
             Assert.Equal("20", box.Text);
-            Assert.Empty(Validate(box, "much"));
+            Assert.Empty(Ui.Validate(box, "much"));
             Assert.Equal(20, terrainData.Transparency);
         }
     }

@@ -181,29 +181,20 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             var layer = new PointLayer();
             var point = Open(new PointSymbolPropControl(), layer);
             var box = Ui.Find<TextBox>(point, "textBoxTransparency");
-            Assert.Equal(new[] { "Input value must between 0 and 100." }, Validate(box, "150"));
-            Assert.Equal(new[] { "Input value is invalid." }, Validate(box, "half"));
-            Assert.Empty(Validate(box, "40"));
+            Assert.Equal(new[] { "Input value must between 0 and 100." }, Ui.Validate(box, "150"));
+            Assert.Equal(new[] { "Input value is invalid." }, Ui.Validate(box, "half"));
+            Assert.Empty(Ui.Validate(box, "40"));
             Assert.Equal(40, layer.PointStyles[SymbologyOption.SingleSymbol].Transparency);
             Assert.Equal(40, Ui.Find<TrackBar>(point, "trackBar").Value);
 
             var polygonLayer = new PolygonLayer();
             var polygon = Open(new PolygonSymbolPropControl(), polygonLayer);
             box = Ui.Find<TextBox>(polygon, "textBoxTransparency");
-            Assert.Empty(Validate(box, "60"));
-            Assert.Equal(new[] { "Transparency should be 0-100." }, Validate(box, "150"));
+            Assert.Empty(Ui.Validate(box, "60"));
+            Assert.Equal(new[] { "Transparency should be 0-100." }, Ui.Validate(box, "150"));
             Assert.Equal("60", box.Text);
-            Assert.Equal(new[] { "Please input integer value." }, Validate(box, "half"));
+            Assert.Equal(new[] { "Please input integer value." }, Ui.Validate(box, "half"));
             Assert.Equal(60, polygonLayer.PolygonStyles[SymbologyOption.SingleSymbol].Transparency);
-        }
-
-        /// <summary>
-        /// Types the text and leaves the box; returns the messages shown.
-        /// </summary>
-        private static List<string> Validate(TextBox box, string text)
-        {
-            box.Text = text;
-            return Ui.Answer(() => box.FindForm().ValidateChildren(), x => x.Close());
         }
     }
 }

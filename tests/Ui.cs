@@ -86,6 +86,15 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             control.GetType().GetMethod(onMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
+        /// <summary>
+        /// Types the text into the box and leaves it; returns the messages shown.
+        /// </summary>
+        public static List<string> Validate(TextBox box, string text)
+        {
+            box.Text = text;
+            return Answer(() => box.FindForm().ValidateChildren(), x => x.Close());
+        }
+
         public static Action<Form> Click(string buttonText)
         {
             return dialog => AllControls(dialog).OfType<Button>().First(x => x.Text == buttonText).PerformClick();
