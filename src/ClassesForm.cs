@@ -303,8 +303,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         {
         }
 
+        /// <summary>
+        /// Mono parses the typed text before CellValidating runs and reports a failure here. The
+        /// cell stays open, with the focus given back to it.
+        /// </summary>
         private void listViewClassify_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
+            MessageBox.Show("Please input float value.");
+            listViewClassify.EditingControl.Focus();
         }
 
 

@@ -198,12 +198,12 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         }
 
         /// <summary>
-        /// Bool, byte and enum fields count as numeric here. Long, short and other integer widths
-        /// do not.
+        /// Bool, byte, enum fields and whole numbers of any width count as numeric here.
         /// </summary>
         private bool _IsNumericField(Type type)
         {
-            return type == typeof(int) || type == typeof(float) || typeof(double) == type || type == typeof(decimal) || type == typeof(bool) || type == typeof(byte) || type.IsEnum;
+            return type == typeof(int) || type == typeof(float) || typeof(double) == type || type == typeof(decimal) || type == typeof(bool) || type == typeof(byte) || type.IsEnum
+                || type == typeof(long) || type == typeof(short) || type == typeof(sbyte) || type == typeof(ushort) || type == typeof(uint) || type == typeof(ulong);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 // list that is changing.
                 this.bindingSourceSymbols.DataSource = null;
 
-                string fieldName = this.cmbField.Text;
+                string fieldName = classifySymbols.SymbolField;
                 List<ISymbologyCategorySetting> newItems = new List<ISymbologyCategorySetting>();
                 //获取当前配置到数据
                 ISymbologyFeatureStyle currentSymbologyStyle = this._GetCurrentOptionSymbology(this.SymbologyProperty);
@@ -626,9 +626,11 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     string curVal = celData.EditedFormattedValue.ToString();
                     var classifySettings = this._GetSpecifiedElementsByClassifyType(this.SymbologyProperty as ISymbologyCategorySettings, symbolOption.SymbologyType);
                     ISymbologyCategorySetting setting = classifySettings.Find(x => x.SymbolFeature == item.Symbol);
-                    // Unique-value edits are not written here; for enum fields the combo box
-                    // handler stores them.
-                    if (symbolOption != null && symbolOption.SymbologyType != SymbologyOption.UniqueValue)
+                    ISymbologyCategorySettings categorySettings = this.SymbologyProperty as ISymbologyCategorySettings;
+                    // A unique value of an enum field is not written here; the combo box handler
+                    // stores it.
+                    if (symbolOption != null && (symbolOption.SymbologyType != SymbologyOption.UniqueValue
+                        || !categorySettings.GetFieldValueTypeFromName(categorySettings.SymbolField).IsEnumEnable))
                     {
                         if (setting != null)
                         {

@@ -95,6 +95,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         public void ChangeSymbolDialogGivesAPointItsBitmapWithItsSizeLocked()
         {
             var layer = new PointLayer { SymbologyType = SymbologyOption.UniqueValue, SymbolField = "KIND" };
+            // The host's own bitmap table, a purple flag among them.
+            var flag = new Bitmap(16, 16);
+            Graphics.FromImage(flag).Clear(Color.Purple);
+            layer.PointStyles[SymbologyOption.UniqueValue].Bitmap = new PointBitmap
+            {
+                ResourceBitmapNames = new Dictionary<string, string> { { "pin", "Pin" }, { "flag", "Flag" } },
+                GetResourceBitmap = key => key == "flag" ? flag : null,
+            };
             var editor = Open(layer);
             Click(editor, "buttonAddAll");
             bool sizeLocked = false;
@@ -113,6 +121,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.Equal(SymbolStyle.CustomSymbol, symbol.SymbolStyle);
             Assert.Equal("flag", symbol.Bitmap.BitmapName);
             Assert.Equal(SymbolStyle.Normal, ((Point)layer.SpecifiedSymbols[0].SymbolFeature).SymbolStyle);
+            // The class previews as its bitmap.
+            Assert.Equal(Color.Purple.ToArgb(), ((Bitmap)Ui.Find<DataGridView>(editor, "dataGridViewSelect")[0, 1].Value).GetPixel(2, 8).ToArgb());
             Assert.Equal(new[] { "SpecifiedSymbols", "SpecifiedSymbols" }, _changes);
         }
 
@@ -146,8 +156,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Classify(editor, 4);
             Assert.Equal(new[]
             {
-                "100 Population: 100-300", "300 Population: 300-500",
-                "500 Population: 500-700", "700 Population: above 700",
+                "100 POP: 100-300", "300 POP: 300-500",
+                "500 POP: 500-700", "700 POP: above 700",
             }, Rows(layer));
             // Blue to red in four steps of (255 / 4) = 63.
             Assert.Equal(new[] { 0, 63, 126, 189 }, layer.SpecifiedSymbols.Select(x => (int)x.SymbolFeature.FillColor.R));
@@ -175,7 +185,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         }
 
         [Fact]
-        public void ClassifyRefusesAFieldThatIsNotNumeric()
+        public void ClassifyRefusesAFieldThatIsNotNumericAndTakesWholeNumbersOfAnyWidth()
         {
             var layer = new PolygonLayer { SymbologyType = SymbologyOption.UniqueValue, SymbolField = "KIND" };
             var editor = Open(layer);
@@ -185,6 +195,12 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.Equal("KIND", layer.SymbolField);
             Assert.Equal(new[] { "Please select numeric field for classifying." }, Ui.Answer(() => Click(editor, "buttonClassify"), x => x.Close()));
             Assert.Empty(layer.SpecifiedSymbols);
+
+            Ui.Find<ComboBox>(editor, "cmbField").SelectedValue = "AREA";
+            Classify(editor, 2);
+            Assert.Equal(new[] { "3E+09 AREA: 3E+09-5E+09", "5E+09 AREA: above 5E+09" }, Rows(layer));
+            // Each class of a polygon layer is a polygon, graded from blue to red.
+            Assert.Equal(new[] { Color.FromArgb(0, 0, 255), Color.FromArgb(127, 0, 128) }, layer.SpecifiedSymbols.Select(x => ((Polygon)x.SymbolFeature).FillColor));
         }
 
         [Fact]
@@ -206,7 +222,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         }
 
         [Fact]
-        public void ABreakValueEditedInTheGridMustParseAndStayBetweenItsNeighbours()
+        public void AValueEditedInTheGridIsCheckedThenStored()
         {
             var layer = new PointLayer { SymbologyType = SymbologyOption.GraduatedColor, SymbolField = "POP" };
             var editor = Open(layer);
@@ -217,10 +233,21 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.Equal("Break value should greater than the previous break value", Edit(grid, 1, "100"));
             Assert.Equal("Break value should less than the next break value", Edit(grid, 0, "400"));
             Assert.Equal("Break value should greater than the previous break value", Edit(grid, 2, "300"));
-            Assert.Equal(new[] { "100 Population: 100-366.6667", "366.6667 Population: 366.6667-633.3333", "633.3333 Population: above 633.3333" }, Rows(layer));
+            Assert.Equal(new[] { "100 POP: 100-366.6667", "366.6667 POP: 366.6667-633.3333", "633.3333 POP: above 633.3333" }, Rows(layer));
 
             Assert.Equal(string.Empty, Edit(grid, 1, "500"));
             Assert.Equal(new[] { "100 POP: 100-500", "500 POP: 500-633.3333" }, Rows(layer).Take(2));
+
+            // A unique value must convert to the field's type and differ from the others.
+            layer.SymbologyType = SymbologyOption.UniqueValue;
+            editor.ChangeSymbologyType(SymbologyOption.UniqueValue);
+            Click(editor, "buttonAddAll");
+            _changes.Clear();
+            Assert.Equal("Input value is not valid.", Edit(grid, 0, "many"));
+            Assert.Equal("Unique values have duplicated data.", Edit(grid, 0, "900"));
+            Assert.Equal(string.Empty, Edit(grid, 0, "400"));
+            Assert.Equal(new[] { "400 POP: equal to 400", "900 POP: equal to 900" }, Rows(layer).Where(x => x.Contains("equal")).Take(2));
+            Assert.Equal(new[] { "SpecifiedSymbols" }, _changes);
         }
 
         [Fact]
@@ -236,14 +263,16 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
                 Assert.Equal(3, grid.Rows.Count);
                 grid.CurrentCell = grid[0, 1];
                 grid.BeginEdit(true);
+                grid.EditingControl.Text = "abc";
+                grid.CurrentCell = grid[0, 2];
                 grid.EditingControl.Text = "100";
                 grid.CurrentCell = grid[0, 2];
                 Ui.Click("OK")(dialog);
                 Assert.True(dialog.Visible);
                 Ui.Click("Cancel")(dialog);
-            }, x => x.Close());
+            }, x => x.Close(), x => x.Close());
 
-            Assert.Equal(new[] { "Classes", "Break values should be sorted in ascending order." }, said);
+            Assert.Equal(new[] { "Classes", "Please input float value.", "Break values should be sorted in ascending order." }, said);
             Assert.Equal("366.6667", layer.SpecifiedSymbols[1].Value);
         }
 

@@ -20,7 +20,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
     public class Point : HostData, ISymbologyPointFeatureStyle
     {
-        public FeatureType FeatureType { get { return FeatureType.Point; } }
+        public FeatureType FeatureType { get; set; } = FeatureType.Point;
         public Color FillColor { get; set; } = Color.Red;
         public int Transparency { get; set; }
         public PointSymbolType PointStyle { get; set; }
@@ -33,14 +33,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
     public class Polyline : HostData, ISymbologyPolylineFeatureStyle
     {
-        public FeatureType FeatureType { get { return FeatureType.Polyline; } }
+        public FeatureType FeatureType { get; set; } = FeatureType.Polyline;
         public Color FillColor { get; set; } = Color.Blue;
         public int Transparency { get; set; }
         public float LineThickness { get; set; } = 2;
         public LineDashStyle LineStyle { get; set; }
         public bool DrawDirectionArrow { get; set; }
         public PositionOfArrow PositionOfArrow { get; set; }
-        public List<PositionOfArrow> GetPostionArrowSources { get { return null; } }
+        public List<PositionOfArrow> GetPostionArrowSources { get; set; }
     }
 
     public class ImagePolyline : Polyline, ISymbologyImagePolylineFeatureStyle
@@ -51,7 +51,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
     public class Polygon : HostData, ISymbologyPolygonFeatureStyle
     {
-        public FeatureType FeatureType { get { return FeatureType.Polygon; } }
+        public FeatureType FeatureType { get; set; } = FeatureType.Polygon;
         public Color FillColor { get; set; } = Color.Green;
         public int Transparency { get; set; }
         public Color OutlineColor { get; set; } = Color.Black;
@@ -61,7 +61,6 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
     public class PointBitmap : ISymbologyPointBitmap
     {
-        // Settable, so that the editors' property copies carry them.
         public Dictionary<string, string> ResourceBitmapNames { get; set; } = new Dictionary<string, string> { { "pin", "Pin" }, { "flag", "Flag" } };
         public Func<string, Image> GetResourceBitmap { get; set; } = key => new Bitmap(16, 16);
         public string BitmapName { get; set; }
@@ -95,19 +94,20 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
     public abstract class Layer : HostData, ISymbologyBasicOptionScope, ISymbologyCategorySettings
     {
         /// <summary>
-        /// The layer's fields, by key: a population and a kind of place, whose keys differ from
-        /// their descriptions.
+        /// The layer's fields, by key: a population, an area in 64-bit whole numbers and a kind of
+        /// place, whose keys differ from their descriptions.
         /// </summary>
         public static readonly Dictionary<string, FieldValueType> Fields = new Dictionary<string, FieldValueType>
         {
             { "POP", new FieldValueType { FieldType = typeof(int), FieldValuesDescriptions = new Dictionary<string, string> { { "100", "100" }, { "900", "900" }, { "250", "250" } } } },
+            { "AREA", new FieldValueType { FieldType = typeof(long), FieldValuesDescriptions = new Dictionary<string, string> { { "3000000000", "3000000000" }, { "7000000000", "7000000000" } } } },
             { "KIND", new FieldValueType { FieldType = typeof(string), IsEnumEnable = true, FieldValuesDescriptions = new Dictionary<string, string> { { "c", "City" }, { "t", "Town" }, { "v", "Village" } } } },
         };
 
         protected Layer()
         {
             GetFieldValueTypeFromName = key => Fields[key];
-            GetAllFieldsForClassify = mode => new Dictionary<string, string> { { "POP", "Population" }, { "KIND", "Kind of place" } };
+            GetAllFieldsForClassify = mode => new Dictionary<string, string> { { "POP", "Population" }, { "AREA", "Area" }, { "KIND", "Kind of place" } };
         }
 
         public SymbologyOption SymbologyType { get; set; }

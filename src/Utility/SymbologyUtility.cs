@@ -8,8 +8,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Utility
     public static class SymbologyUtility
     {
         /// <summary>
-        /// Draws a preview of the style: a point's shape, a line across the middle (or its bitmap
-        /// when one is named), or a filled square with its outline.
+        /// Draws a preview of the style: a point's shape, a line across the middle (each drawn with
+        /// its bitmap when one is named), or a filled square with its outline.
         /// </summary>
         public static Bitmap CreateStyleSample(ISymbologyFeatureStyle style, int width, int height)
         {
@@ -24,7 +24,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Utility
                     var point = style as ISymbologyPointFeatureStyle;
                     var polyline = style as ISymbologyPolylineFeatureStyle;
                     var polygon = style as ISymbologyPolygonFeatureStyle;
-                    if (point != null)
+                    Image image = point != null ? _GetBitmap(point.SymbolStyle, point.Bitmap) : null;
+                    if (image != null)
+                    {
+                        // A point's bitmap is fitted into the sample, keeping its proportions.
+                        float scale = Math.Min((float)width / image.Width, (float)height / image.Height);
+                        g.DrawImage(image, (width - image.Width * scale) / 2, (height - image.Height * scale) / 2, image.Width * scale, image.Height * scale);
+                    }
+                    else if (point != null)
                     {
                         float size = Math.Max(1f, Math.Min(point.PointSize, Math.Min(width, height) - 1));
                         var box = new RectangleF((width - size) / 2, (height - size) / 2, size, size);
@@ -58,12 +65,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Utility
                     else if (polyline != null)
                     {
                         var imageLine = polyline as ISymbologyImagePolylineFeatureStyle;
-                        Image image = null;
-                        if (imageLine != null && imageLine.SymbolStyle == SymbolStyle.BitmapImage && imageLine.Bitmap != null
-                            && !string.IsNullOrEmpty(imageLine.Bitmap.BitmapName) && imageLine.Bitmap.GetResourceBitmap != null)
-                        {
-                            image = imageLine.Bitmap.GetResourceBitmap(imageLine.Bitmap.BitmapName);
-                        }
+                        image = imageLine != null ? _GetBitmap(imageLine.SymbolStyle, imageLine.Bitmap) : null;
                         if (image != null)
                         {
                             // The bitmap is repeated along the line, scaled to the sample's height.
@@ -97,6 +99,18 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Utility
                 }
             }
             return bitmap;
+        }
+
+        /// <summary>
+        /// The bitmap of a symbol drawn with one that is named, else null.
+        /// </summary>
+        private static Image _GetBitmap(SymbolStyle symbolStyle, ISymbologyPointBitmap bitmap)
+        {
+            if (symbolStyle == SymbolStyle.BitmapImage && bitmap != null && !string.IsNullOrEmpty(bitmap.BitmapName) && bitmap.GetResourceBitmap != null)
+            {
+                return bitmap.GetResourceBitmap(bitmap.BitmapName);
+            }
+            return null;
         }
     }
 }

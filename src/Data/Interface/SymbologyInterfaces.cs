@@ -27,7 +27,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
     /// </summary>
     public interface ISymbologyFeatureStyle : ISymbologyUIControlData
     {
-        FeatureType FeatureType { get; }
+        FeatureType FeatureType { get; set; }
         Color FillColor { get; set; }
         /// <summary>
         /// Percent, 0 (opaque) to 100.
@@ -54,7 +54,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
         /// <summary>
         /// Arrow positions offered to the user; null offers Start and End.
         /// </summary>
-        List<PositionOfArrow> GetPostionArrowSources { get; }
+        List<PositionOfArrow> GetPostionArrowSources { get; set; }
     }
 
     /// <summary>
@@ -81,11 +81,11 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
         /// <summary>
         /// Bitmap key to the name shown to the user.
         /// </summary>
-        Dictionary<string, string> ResourceBitmapNames { get; }
+        Dictionary<string, string> ResourceBitmapNames { get; set; }
         /// <summary>
         /// Loads the bitmap of a key; may be null.
         /// </summary>
-        Func<string, Image> GetResourceBitmap { get; }
+        Func<string, Image> GetResourceBitmap { get; set; }
         string BitmapName { get; set; }
     }
 
