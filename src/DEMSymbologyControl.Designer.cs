@@ -103,7 +103,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             this.dataGVColorPalette.DataSource = this.bindingSourceZColor;
             this.dataGVColorPalette.Name = "dataGVColorPalette";
             this.dataGVColorPalette.ReadOnly = true;
-            this.dataGVColorPalette.RowTemplate.Height = 16;
+            this.dataGVColorPalette.RowTemplate.Height = 18;
             this.dataGVColorPalette.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGVColorPalette_CellFormatting);
             // 
             // z1ColorDataGridViewTextBoxColumn

@@ -247,6 +247,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 e.Cancel = true;
                 errorProvider.SetError(textBoxTrans, @"Tranparency must be in range [0, 100].");
             }
+            else
+            {
+                errorProvider.SetError(textBoxTrans, string.Empty);
+            }
         }
 
         private void dataGVColorPalette_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

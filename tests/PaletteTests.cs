@@ -33,6 +33,17 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             return palette;
         }
 
+        /// <summary>
+        /// Whether the value cell of the grid's first row is drawn with text in it: dark pixels.
+        /// </summary>
+        private static bool ShowsText(DataGridView grid)
+        {
+            var shot = new Bitmap(grid.Width, grid.Height);
+            grid.DrawToBitmap(shot, new Rectangle(0, 0, grid.Width, grid.Height));
+            Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
+            return Enumerable.Range(cell.Left + 1, cell.Width - 2).Any(x => Enumerable.Range(cell.Top + 1, cell.Height - 2).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.3));
+        }
+
         private static string[] Rows(Control control)
         {
             var grid = Ui.Find<DataGridView>(control, "dataGVColorPalette");
@@ -141,11 +152,13 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             palette.SymbologyProperty = new PaletteSetting { Palette = Palette(SixEntries()) };
             Ui.Host(palette);
             Assert.Equal(new[] { "50", "40", "30", "20", "10", "0" }, Rows(palette));
+            Assert.True(ShowsText(Ui.Find<DataGridView>(palette, "dataGVColorPalette")));
 
             var terrain = new DEMSymbologyControl();
             terrain.SetControlUIData(new DEMSymbologyControlData { Palette = Palette(SixEntries()), ColorPaletteOption = DEMColorPaletteOption.ShowFirstPaletteColor });
             Ui.Host(terrain);
             Assert.Equal(new[] { "40", "20", "0" }, Rows(terrain));
+            Assert.True(ShowsText(Ui.Find<DataGridView>(terrain, "dataGVColorPalette")));
             // Each row's colour cell is painted in its colour.
             var grid = Ui.Find<DataGridView>(terrain, "dataGVColorPalette");
             var formatting = new DataGridViewCellFormattingEventArgs(0, 0, null, typeof(string), new DataGridViewCellStyle());
@@ -166,6 +179,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Ui.Validate(box, "much");
             Assert.Equal("Please input float value.", errors.GetError(box));
             Assert.Equal(0, data.Transparency);
+            Ui.Validate(box, "60");
+            Assert.Equal(string.Empty, errors.GetError(box));
+            Assert.Equal(60, data.Transparency);
 
             var terrainData = new DEMSymbologyControlData { Transparency = 20 };
             var terrain = Ui.Host(new DEMSymbologyControl());
