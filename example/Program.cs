@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using LANNOLOR.MapSuite.UserControls.Symbology;
 using LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface;
+using LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface.Utility;
 
 namespace Example
 {
@@ -29,7 +30,9 @@ namespace Example
                 object setting = form.SymbologySetting;
                 foreach (PropertyInfo property in setting.GetType().GetProperties())
                 {
-                    Console.WriteLine("{0}: {1}", property.Name, property.GetValue(setting, null));
+                    object value = property.GetValue(setting, null);
+                    var ramp = value as ColorRamp;
+                    Console.WriteLine("{0}: {1}", property.Name, ramp != null ? ramp.FromColor + " to " + ramp.ToColor : value);
                 }
             }
         }

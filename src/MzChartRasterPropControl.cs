@@ -142,10 +142,6 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                                                 };
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // The file name is stored before the file is opened, so it stays even if opening
-                // fails and the raster type is left unchanged.
-                tbFileName.Text = openFileDialog.FileName;
-                tbFileName.ToolTip = openFileDialog.FileName;
                 try
                 {
                       CustomMzChartRasterType  oldMzChartRasterType = (SymbologyProperty as IMzChartRasterSymbology).MzChartRasterType;
@@ -167,6 +163,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                       {
                           (SymbologyProperty as IMzChartRasterSymbology).MzChartRasterType = CustomMzChartRasterType.Esri;                          
                       }
+                      // The file name is stored only once the file has opened, so a file that
+                      // fails to open leaves the previous one in place.
+                      tbFileName.Text = openFileDialog.FileName;
+                      tbFileName.ToolTip = openFileDialog.FileName;
                     
                       // Panels are only rebuilt when the raster type actually changed. Picking
                       // another file of the same kind keeps the current layout.

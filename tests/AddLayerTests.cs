@@ -87,10 +87,11 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
                 item.Value = 4;
                 Assert.True(Ui.Find<Control>(form, "panelDfs2").Visible);
 
-                // A text raster chosen as a dfs2 file is refused; chosen as a text raster, it
-                // switches the panel to the grid's coordinate system and unit.
+                // A text raster chosen as a dfs2 file is refused, and the dfs2 file stays; chosen
+                // as a text raster, it switches the panel to the grid's coordinate system and unit.
                 Assert.Equal(new[] { "Open", text + " is not a dfs2 file." }, Ui.Answer(() => Ui.Find<Button>(form, "buttonFileName").PerformClick(), Ui.ChooseFile(text), x => x.Close()));
                 Assert.True(Ui.Find<Control>(form, "panelDfs2").Visible);
+                Assert.Equal(five, ((MzChartRasterSymbologyData)dialog.SymbologySetting).FileName);
                 Browse(form, text, 2);
                 Assert.True(Ui.Find<Control>(form, "panelEsri").Visible);
                 Assert.False(Ui.Find<Control>(form, "panelDfs2").Visible);
