@@ -165,7 +165,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // state.
             cbShowLabel.Checked = labelData.LabelVisible;
 
-            var s = false;
+            var s = !cbShowLabel.Enabled;
 
             groupBox.Enabled = cbShowLabel.Checked && !s;
         }

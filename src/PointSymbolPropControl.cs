@@ -352,7 +352,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             groupBoxPoint.Enabled = bEnable;
             colorPicker.Enabled = bEnable;
             symbolSizeControl.Enabled = bEnable;
-            colorPicker.Enabled = !cbCustomGraduatedColor.Checked; 
+            colorPicker.Enabled = bEnable && !cbCustomGraduatedColor.Checked; 
 
             if (bEnable)
             {

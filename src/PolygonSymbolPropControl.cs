@@ -283,6 +283,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     return;
                 }
                 _transparencyOld = transparency;
+                trackBar.Value = transparency;
 
                 var currentStyle = _GetCurrentOptionSymbology(SymbologyProperty);
                 if (currentStyle != null)
@@ -330,7 +331,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         {
             groupBoxPoint.Enabled = bEnable;
             colorPicker.Enabled = bEnable;
-            colorPicker.Enabled = !cbCustomGraduatedColor.Checked;
+            colorPicker.Enabled = bEnable && !cbCustomGraduatedColor.Checked;
 
             if (bEnable)
             {

@@ -382,9 +382,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             this.groupBoxPoint.Enabled = bEnable;
             this.colorPicker.Enabled = bEnable;
             this.symbolSizeControl.Enabled = bEnable;
-            // This overwrites the line two above, so the color picker's state follows only the
-            // custom-color checkbox until the lock lists are applied.
-            this.colorPicker.Enabled = !this.cbCustomGraduatedColor.Checked;
+            // The ramp is editable only when the group is and no custom colour is ticked.
+            this.colorPicker.Enabled = bEnable && !this.cbCustomGraduatedColor.Checked;
             //if the control is disable by CheckIsRequired or RequiredFiled,then disable again
             if (bEnable)
             {

@@ -54,6 +54,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             editor.EnableVisibility(false);
             Assert.False(visible.Enabled);
             Assert.False(Ui.Find<Control>(editor, "cbLabelField").Enabled);
+            editor.SymbologyProperty = new LabelSetting { LabelVisible = true };
+            Assert.False(Ui.Find<Control>(editor, "groupBox").Enabled);
         }
     }
 }

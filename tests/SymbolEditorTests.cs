@@ -173,6 +173,15 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             line.EnableControl(true);
             Assert.False(Ui.Find<Control>(line, "colorEditSymbol").Enabled);
             Assert.False(Ui.Find<Control>(line, "cbArrowPostion").Enabled);
+
+            // The ramp of a hidden symbol is locked with it.
+            var hidden = new SymbologyUIControlBase[]
+            {
+                Open(new PointSymbolPropControl(), new PointLayer { SymbologyType = SymbologyOption.GraduatedColor, ShowSymbol = false }),
+                Open(new PolylineSymbolPropControl(), new PolylineLayer { SymbologyType = SymbologyOption.GraduatedColor, ShowSymbol = false }),
+                Open(new PolygonSymbolPropControl(), new PolygonLayer { SymbologyType = SymbologyOption.GraduatedColor, ShowSymbol = false }),
+            };
+            Assert.All(hidden, x => Assert.False(Ui.Find<Control>(x, "colorPicker").Enabled));
         }
 
         [Fact]
@@ -195,6 +204,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.Equal("60", box.Text);
             Assert.Equal(new[] { "Please input integer value." }, Ui.Validate(box, "half"));
             Assert.Equal(60, polygonLayer.PolygonStyles[SymbologyOption.SingleSymbol].Transparency);
+            Assert.Equal(60, Ui.Find<TrackBar>(polygon, "trackBar").Value);
         }
     }
 }
