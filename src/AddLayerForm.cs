@@ -90,6 +90,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         private void buttonOK_Click(object sender, EventArgs e)
         {
             string message;
+            // With no type chosen there is no panel to validate, and the dialog stays open.
+            if (_control == null)
+                return;
             // Validation reports the reason in message when it fails; the dialog then stays open
             // and shows that reason.
             if (_control.Validation(out message))
@@ -112,8 +115,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             if (cmbFileType.SelectedValue == null)
                 return;
 
-            // Removes the previous panel before the new one is created and added.
+            // Removes and releases the previous panel before the new one is created and added.
             panelContainer.Controls.Clear();
+            if (_control != null)
+                _control.Dispose();
             CustomerLayerCatogary catogary = (CustomerLayerCatogary)cmbFileType.SelectedValue;
             switch (catogary)
             {

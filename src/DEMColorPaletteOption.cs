@@ -8,10 +8,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         /// <summary>
         /// Every entry.
         /// </summary>
-        ShowSecondPaletteColor = 0,
+        ShowAllPaletteColor = 0,
         /// <summary>
         /// Every second entry.
         /// </summary>
-        ShowFirstPaletteColor = 1,
+        ShowSecondPaletteColor = 1,
     }
 }

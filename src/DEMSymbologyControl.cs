@@ -166,7 +166,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             float[] values = _demSymbologyData.Palette.GetValues();
             // Rows are listed from the last palette entry down to the first; for example,
             // ColorCount 5 gives indices 4, 3, 2, 1, 0.
-            if (_demSymbologyData.ColorPaletteOption == DEMColorPaletteOption.ShowSecondPaletteColor)
+            if (_demSymbologyData.ColorPaletteOption == DEMColorPaletteOption.ShowAllPaletteColor)
             {
                 List<DEMZColor> dataSourceList = new List<DEMZColor>();
                 for (int m = _demSymbologyData.Palette.ColorCount - 1; m >= 0; m--)
@@ -288,24 +288,28 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             }
             else if (e.ClickedItem == miOpenPalette)
             {
-                OpenFileDialog od = new OpenFileDialog();
-                od.Filter = "palette file(*.pal)|*.pal";
-                if (od.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-                    return;
-                // Loads the file into the existing palette object rather than replacing it;
-                // cancelling the dialog above leaves everything unchanged.
-                _demSymbologyData.Palette.Load(od.FileName);
+                using (OpenFileDialog od = new OpenFileDialog())
+                {
+                    od.Filter = "palette file(*.pal)|*.pal";
+                    if (od.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                        return;
+                    // Loads the file into the existing palette object rather than replacing it;
+                    // cancelling the dialog above leaves everything unchanged.
+                    _demSymbologyData.Palette.Load(od.FileName);
+                }
             
                 OnUIDataChanged("Palette");
                 UpdatePaletteData();
             }
             else if (e.ClickedItem == miSavePalette)
             {
-                SaveFileDialog sd = new SaveFileDialog();
-                sd.Filter = "palette file(*.pal)|*.pal";
-                // Saving does not change the data, so no UIDataChanged is raised.
-                if (sd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                    _demSymbologyData.Palette.Save(sd.FileName);
+                using (SaveFileDialog sd = new SaveFileDialog())
+                {
+                    sd.Filter = "palette file(*.pal)|*.pal";
+                    // Saving does not change the data, so no UIDataChanged is raised.
+                    if (sd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        _demSymbologyData.Palette.Save(sd.FileName);
+                }
             }
         }
     }

@@ -238,8 +238,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     break;
             }
 
-            // The control height follows the group box. The panels sit below the group box, so
-            // they can fall outside this height.
+            // The control height follows the group box. The visible panel sits at labelLocation,
+            // inside the group box's area, so it stays within this height.
             Height = groupBox.Height + 3;
         }
         private List<KeyValuePair<string, eumUnit>> GetRasterZUnitList()

@@ -251,13 +251,13 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 List<ISymbologyCategorySetting> newItems = new List<ISymbologyCategorySetting>();
                 //获取当前配置到数据
                 ISymbologyFeatureStyle currentSymbologyStyle = this._GetCurrentOptionSymbology(this.SymbologyProperty);
-                // Symbols are generated per break. When this returns null, no settings are
-                // created, but the old ones are still cleared below.
+                // Symbols are generated per break. When this returns null or no symbols, no
+                // settings are created, but the old ones are still cleared below.
                 List<ISymbologyFeatureStyle> classifySymbologyItems = this._GetClassifySymbologySymbols(currentSymbologyStyle, symbolOptions.SymbologyType,
                     cf.BreakValues.Count);
                 if (classifySymbologyItems != null)
                 {
-                    for (int i = 0; i < cf.BreakValues.Count; i++)
+                    for (int i = 0; i < classifySymbologyItems.Count; i++)
                     {
                         ISymbologyCategorySetting setting = classifySymbols.NewCategorySetting();
                         setting.SymbolType = classifyType;
@@ -285,6 +285,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 // row.
                 this.bindingSourceSymbols.ResetBindings(false);
             }
+            cf.Dispose();
         }
 
         private void dataGridViewSelect_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -1788,6 +1789,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                             }
                             item.Image = this._CreateGridStyleSample(item.Symbol);
                         }
+                        fcs.Dispose();
                     }
                     else if (option.SymbologyType == SymbologyOption.Graduatedcolor)
                     {
@@ -1801,6 +1803,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                                 item.Symbol.FillColor = cl.Color;
                                 item.Image = this._CreateGridStyleSample(item.Symbol);
                             }
+                            cl.Dispose();
                         }
                     }
                     this.bindingSourceSymbols.ResetBindings(false);

@@ -195,33 +195,37 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             }
             else if (ReferenceEquals(e.ClickedItem, miOpenPalette))
             {
-                var dlg = new OpenFileDialog
+                using (var dlg = new OpenFileDialog
                 {
                     Filter = @"palette file(*.pal)|*.pal"
-                };
-                // Cancelling the open dialog returns at once, so no change is recorded and the
-                // grid is not refreshed.
-                if (dlg.ShowDialog() != DialogResult.OK)
+                })
                 {
-                    return;
+                    // Cancelling the open dialog returns at once, so no change is recorded and the
+                    // grid is not refreshed.
+                    if (dlg.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                    ControlChanged(() =>
+                    {
+                        palette.Palette.Load(dlg.FileName);
+                    }, "Palette");
                 }
-                ControlChanged(() =>
-                {
-                    palette.Palette.Load(dlg.FileName);
-                }, "Palette");
                 update = true;
             }
             else if (ReferenceEquals(e.ClickedItem, miSavePalette))
             {
-                var dlg = new SaveFileDialog
+                using (var dlg = new SaveFileDialog
                 {
                     Filter = @"palette file(*.pal)|*.pal"
-                };
-                // Saving writes the current palette to disk only. It records no change and sets no
-                // update.
-                if (dlg.ShowDialog() == DialogResult.OK)
+                })
                 {
-                    palette.Palette.Save(dlg.FileName);
+                    // Saving writes the current palette to disk only. It records no change and sets
+                    // no update.
+                    if (dlg.ShowDialog() == DialogResult.OK)
+                    {
+                        palette.Palette.Save(dlg.FileName);
+                    }
                 }
             }
             // The grid is rebuilt only after the palette has actually been replaced or loaded.

@@ -201,6 +201,13 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.Equal(new[] { "3E+09 AREA: 3E+09-5E+09", "5E+09 AREA: above 5E+09" }, Rows(layer));
             // Each class of a polygon layer is a polygon, graded from blue to red.
             Assert.Equal(new[] { Color.FromArgb(0, 0, 255), Color.FromArgb(127, 0, 128) }, layer.SpecifiedSymbols.Select(x => ((Polygon)x.SymbolFeature).FillColor));
+
+            // A polygon has no size range, so graduated size makes no classes.
+            layer.PolygonStyles.Add(SymbologyOption.Graduated_Size, new Polygon());
+            layer.SymbologyType = SymbologyOption.Graduated_Size;
+            editor.ChangeSymbologyType(SymbologyOption.Graduated_Size);
+            Classify(editor, 2);
+            Assert.Equal(2, layer.SpecifiedSymbols.Count);
         }
 
         [Fact]

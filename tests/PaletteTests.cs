@@ -120,7 +120,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
             Ui.Find<CheckBox>(control, "checkBoxVisble").Checked = false;
             var display = Ui.Find<ComboBox>(control, "comboPaletteShowOption");
-            display.SelectedIndex = 1;
+            display.SelectedIndex = 0;
             Ui.Raise(display, "OnSelectionChangeCommitted", EventArgs.Empty);
             Assert.Empty(Ui.Validate(Ui.Find<TextBox>(control, "textBoxTrans"), "40"));
             Menu(control, 1, dialog =>
@@ -131,10 +131,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
 
             Assert.Same(data, control.GetControlUIData());
             Assert.False(data.ShowSymbol);
-            Assert.Equal(DEMColorPaletteOption.ShowFirstPaletteColor, data.ColorPaletteOption);
+            Assert.Equal(DEMColorPaletteOption.ShowAllPaletteColor, data.ColorPaletteOption);
             Assert.Equal(40, data.Transparency);
             Assert.Equal(5, data.Palette.ColorCount);
-            Assert.Equal(new[] { "30", "10" }, Rows(control));
+            Assert.Equal(new[] { "40", "30", "20", "10", "0" }, Rows(control));
             Assert.Equal(new[] { "ShowSymbol", "ColorPaletteOption", "Transparency", "Palette" }, changes);
 
             // The terrain's bitmap becomes a point style that draws it.
@@ -155,8 +155,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.True(ShowsText(Ui.Find<DataGridView>(palette, "dataGVColorPalette")));
 
             var terrain = new DEMSymbologyControl();
-            terrain.SetControlUIData(new DEMSymbologyControlData { Palette = Palette(SixEntries()), ColorPaletteOption = DEMColorPaletteOption.ShowFirstPaletteColor });
+            // A new terrain layer shows every second entry, as its display combo says.
+            terrain.SetControlUIData(new DEMSymbologyControlData { Palette = Palette(SixEntries()) });
             Ui.Host(terrain);
+            Assert.Equal("Discrete", Ui.Find<ComboBox>(terrain, "comboPaletteShowOption").Text);
             Assert.Equal(new[] { "40", "20", "0" }, Rows(terrain));
             Assert.True(ShowsText(Ui.Find<DataGridView>(terrain, "dataGVColorPalette")));
             // Each row's colour cell is painted in its colour.
