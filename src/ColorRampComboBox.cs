@@ -141,12 +141,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 backGround = new Rectangle(2, e.Bounds.Y, e.Bounds.Width - 5, e.Bounds.Height - 2);
                 Pen pen = new Pen(Color.FromArgb(0, 0, 0));
                 e.Graphics.DrawRectangle(pen, backGround);
+                pen.Dispose();
             }
             else
             {
                 backGround = new Rectangle(2, e.Bounds.Y, e.Bounds.Width - 5, e.Bounds.Height - 2);
                 Pen pen = new Pen(Color.FromArgb(255, 255, 255));
                 e.Graphics.DrawRectangle(pen, backGround);
+                pen.Dispose();
             }
 
             // Get the color and create a new gradient brush to fill
@@ -163,6 +165,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
             backGround = new Rectangle(2, e.Bounds.Y, e.Bounds.Width - 5, e.Bounds.Height - 2);
             e.Graphics.FillRectangle(brush, backGround);
+            brush.Dispose();
 
         }
 

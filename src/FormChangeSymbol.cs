@@ -63,8 +63,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
         /// <summary>
         /// Only points and image polylines offer a symbol-type choice. For any other style the
-        /// selector panel is hidden, panel1 moves into its spot at (2, 4), and the buttons and the
-        /// form height move up or shrink by 57 pixels.
+        /// selector panel is hidden, panel1 moves into its spot at (2, 4), and the form height
+        /// shrinks by 57 pixels; the bottom-anchored buttons move up with it.
         /// </summary>
         private void _ReorderUIControl(ISymbologyFeatureStyle symbolEdited)
         {
@@ -72,10 +72,6 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             {
                 panel2.Visible = false;
                 panel1.Location = panel2.Location;
-                Point p1 = this.buttonOK.Location;
-                Point p2 = this.buttonCancel.Location;
-                this.buttonOK.Location = new Point(p1.X, p1.Y - 57);
-                this.buttonCancel.Location = new Point(p2.X, p2.Y - 57);
                 this.Size = new Size(this.Size.Width,this.Size.Height-57);
             }
 
@@ -135,7 +131,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         }
 
         /// <summary>
-        /// Discards the current editor and builds a new one from the style and the feature type,
+        /// Releases the current editor and builds a new one from the style and the feature type,
         /// checking for a point first. Normal sets the width to 700. CustomSymbol gives points a
         /// bitmap editor at 700 and image polylines a polyline editor at 930. Any other combination
         /// leaves panel1 empty and _baseUiControl null.
@@ -143,6 +139,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         private void _UpdateUI(SymbolStyle symbolStyle)
         {
             panel1.Controls.Clear();
+            if (_baseUiControl != null)
+                _baseUiControl.Dispose();
             _baseUiControl = null;
             switch (symbolStyle)
             {

@@ -135,8 +135,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 throw new System.Exception("UI data error.");
             }
 
-            // SelectedValue holds the dictionary Key, not the text shown in the list.
-            labelData.LabelField = cbLabelField.SelectedValue.ToString();
+            // SelectedValue holds the dictionary Key, not the text shown in the list. With no field
+            // selected, the stored field is kept.
+            if (cbLabelField.SelectedValue != null)
+                labelData.LabelField = cbLabelField.SelectedValue.ToString();
             labelData.FontColor = colorFont.Color;
             labelData.FontSize = (int)spinboxfontSize.Value;
             labelData.LabelVisible = cbShowLabel.Checked;

@@ -305,6 +305,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // The track bar range is 0 to 100, so its value needs no range check. The text box is
             // updated here so both controls agree.
             textBoxTransparency.Text = trackBar.Value.ToString();
+            _transparencyOld = trackBar.Value;
             var currentStyle = _GetCurrentOptionSymbology(SymbologyProperty);
             if (currentStyle != null)
             {

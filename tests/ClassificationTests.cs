@@ -138,6 +138,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
                 Assert.False(Ui.Find<Control>(dialog, "panelBitmap").Visible);
                 Ui.Find<ComboBox>(dialog, "cmbSymbolType").SelectedValue = SymbolStyle.CustomSymbol;
                 Assert.True(Ui.Find<Control>(dialog, "panelBitmap").Visible);
+                Assert.Equal(2, Ui.Find<ImagedComboBox>(dialog, "cmbSymbolName").Items.Count);
                 Ui.Find<ImagedComboBox>(dialog, "cmbSymbolName").SelectedIndex = 0;
                 Ui.Click("OK")(dialog);
             });
@@ -145,6 +146,15 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             var symbol = (ImagePolyline)layer.SpecifiedSymbols[0].SymbolFeature;
             Assert.Equal(SymbolStyle.CustomSymbol, symbol.SymbolStyle);
             Assert.Equal("pin", symbol.Bitmap.BitmapName);
+
+            // A polygon has no type to choose: its editor moves up, and OK stays below it.
+            var polygons = Open(new PolygonLayer { SymbologyType = SymbologyOption.UniqueValue, SymbolField = "KIND" });
+            Click(polygons, "buttonAdd");
+            DoubleClickSymbol(polygons, 0, dialog =>
+            {
+                Assert.True(Ui.Find<Control>(dialog, "buttonOK").Top >= Ui.Find<Control>(dialog, "panel1").Bottom);
+                Ui.Click("Cancel")(dialog);
+            });
         }
 
         [Fact]

@@ -36,6 +36,11 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.False(Ui.Find<Control>(editor, "groupBox").Enabled);
 
             Assert.Equal("Place name", Ui.Find<ComboBox>(Open(label), "cbLabelField").Text);
+
+            // A stored field that is not among the fields is kept when the editor applies its UI.
+            var other = new LabelSetting { LabelField = "AREA" };
+            Open(other).ApplyUIChange();
+            Assert.Equal("AREA", other.LabelField);
         }
 
         [Fact]

@@ -1,8 +1,8 @@
 /*
  * Supplies combo items that pair a key, a displayed value and an image, plus a collection that
  * forwards every list operation to a ComboBox's own item list. ComboCollection stores nothing
- * itself. ItemsBase must be set to a combo's Items before any member is used, and Add, Insert and
- * Remove call UpdateItems after changing the list.
+ * itself. ItemsBase must be set to a combo's Items before any member is used, and Add, Insert,
+ * Remove, RemoveAt and Clear call UpdateItems after changing the list.
  */
 using System;
 using System.Collections.Generic;
@@ -126,6 +126,31 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.ImageCombobox
         public bool Contains(ComboBoxItem value)
         {
             return ItemsBase.Contains(value);
+        }
+
+        /// <summary>
+        /// The members below stand in for the base class's own, which read its empty inner list.
+        /// </summary>
+        public new int Count
+        {
+            get { return ItemsBase.Count; }
+        }
+
+        public new IEnumerator GetEnumerator()
+        {
+            return ItemsBase.GetEnumerator();
+        }
+
+        public new void RemoveAt(int index)
+        {
+            ItemsBase.RemoveAt(index);
+            UpdateItems(this, null);
+        }
+
+        public new void Clear()
+        {
+            ItemsBase.Clear();
+            UpdateItems(this, null);
         }
         #endregion
 
