@@ -50,7 +50,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             var layer = new PolylineLayer { SymbologyType = SymbologyOption.SingleSymbol };
             var style = (ImagePolyline)layer.PolylineStyles[SymbologyOption.SingleSymbol];
             style.SymbolStyle = SymbolStyle.CustomSymbol;
-            style.Bitmap.BitmapName = "flag";
+            // The stored name is another string instance than the item's key.
+            style.Bitmap.BitmapName = new string("flag".ToCharArray());
             var editor = Open(new PolylineSymbolPropControl(), layer);
 
             var bitmaps = Ui.Find<ImagedComboBox>(editor, "cmbSymbolName");
