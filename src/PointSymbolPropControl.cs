@@ -83,12 +83,12 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             var basicOption = uiData as ISymbologyBasicOptionScope;
             if (basicOption != null)
             {
-                // The custom colour box is hidden by default for every mode. Only Graduated_Color
+                // The custom colour box is hidden by default for every mode. Only GraduatedColor
                 // shows it, and only when the data also carries category settings.
                 cbCustomGraduatedColor.Visible=false;
                 switch (basicOption.SymbologyType)
                 {
-                    case SymbologyOption.General:
+                    case SymbologyOption.SingleSymbol:
                         symbolSizeControl.Visible = false;//Be default invisible
                         colorPicker.Visible = false;
                         panelColor.Visible = true;
@@ -96,7 +96,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         panelDefaultColor.Visible = false;
                         panelDefaultSize.Visible = false;
                         break;
-                    case SymbologyOption.Graduated_Size:
+                    case SymbologyOption.GraduatedSize:
                         symbolSizeControl.Visible = true;
                         // The size range takes the place of the hidden single point size row.
                         symbolSizeControl.Location=panelSize.Location;
@@ -107,7 +107,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         panelDefaultSize.Visible = false;
                         panelDefaultSize.Location = panelDefaultColor.Location;
                         break;
-                    case SymbologyOption.Graduated_Color:
+                    case SymbologyOption.GraduatedColor:
                         symbolSizeControl.Visible = false;
                         // The colour ramp takes the place of the hidden fill colour row.
                         colorPicker.Location = panelColor.Location;
@@ -448,7 +448,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     _disabledControls.Add(textBoxTransparency);
                 }
             }
-            if ((flags & BasicSymbolControlFlags.PointSizeRange) > 0)
+            if ((flags & BasicSymbolControlFlags.SizeRange) > 0)
             {
                 symbolSizeControl.Enabled = bEnable;
                 if (!bEnable)
@@ -525,9 +525,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         colorPicker
                     };
                     break;
-                case SymbologyOption.Graduated_Color:
+                case SymbologyOption.GraduatedColor:
                     break;
-                case SymbologyOption.Graduated_Size:
+                case SymbologyOption.GraduatedSize:
                     break;
             }
 

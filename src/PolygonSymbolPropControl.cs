@@ -63,16 +63,16 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             {
                 // Hides the default colour panel, then switches off only the controls named by the
                 // caller's flags.
-                case DisableControlElement.DefaultSymbolControl:
+                case DisableControlElement.Both:
                     panelDefaultColor.Visible = false;
                     EnableBasicSymbolControl(disableFlags, false);
                     break;
-                case DisableControlElement.LineControl:
+                case DisableControlElement.Size:
                     // Always switches off the line controls, plus any extra controls in
                     // disableFlags.
                     EnableBasicSymbolControl(BasicSymbolControlFlags.LineControls | disableFlags, false);
                     break;
-                case DisableControlElement.FillControl:
+                case DisableControlElement.Color:
                     EnableBasicSymbolControl(BasicSymbolControlFlags.FillControls | disableFlags, false);
                     break;
                 default:
@@ -98,7 +98,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         panelColor.Visible = true;
                         panelDefaultColor.Visible = false;
                         break;
-                    case SymbologyOption.DefaultOption:
+                    case SymbologyOption.UniqueValue:
                         panelDefaultColor.Visible = false;
                         break;
                     case SymbologyOption.GraduatedColor:
@@ -112,7 +112,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         // with category settings.
                         cbCustomGraduatedColor.Visible = uiData is ISymbologyCategorySettings;
                         break;
-                    case SymbologyOption.Default:
+                    case SymbologyOption.Predefined:
                         panelColor.Visible = true;
                         colorPicker.Visible = false;
                         panelDefaultColor.Visible = false;
@@ -399,10 +399,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 }
             }
 
-            // The layer transparency flag covers both the track bar and the text box. The text box
-            // may therefore be listed twice if the Transparency flag is also set, which only
-            // repeats the same Enabled = false.
-            if ((flags & BasicSymbolControlFlags.Layertransparency) > 0)
+            // The Transparency flag also covers the track bar. The text box, locked above as well,
+            // is therefore listed twice, which only repeats the same Enabled = false.
+            if ((flags & BasicSymbolControlFlags.Transparency) > 0)
             {
                 trackBar.Enabled = bEnable;
                 if (!bEnable)
@@ -416,7 +415,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 }
             }
 
-            if ((flags & BasicSymbolControlFlags.Colorpicker) > 0)
+            if ((flags & BasicSymbolControlFlags.ColorRange) > 0)
             {
                 colorPicker.Enabled = bEnable;
                 if (!bEnable)
@@ -443,7 +442,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         }
 
         /// <summary>
-        /// Only the Default mode switches controls on or off here. For other modes the record is
+        /// Only the Predefined mode switches controls on or off here. For other modes the record is
         /// just cleared.
         /// </summary>
         void _EnableDefaultSymbology(ISymbologyUIControlData symbologySymbol, bool enable)
@@ -460,12 +459,12 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
             switch (symbologyType)
             {
-                case SymbologyOption.Default:
+                case SymbologyOption.Predefined:
                     controls = new List<Control>() { 
                         numericLinethickness,cbOutlineStyle,colorEditFill,colorEditOutline,trackBar,
                         textBoxTransparency,colorPicker };
                     break;
-                case SymbologyOption.DefaultOption:
+                case SymbologyOption.UniqueValue:
                     break;
                 case SymbologyOption.GraduatedColor:
                     break;

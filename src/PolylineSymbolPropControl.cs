@@ -44,21 +44,21 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         }
 
         /// <summary>
-        /// Translates a disable request into basic-control locks. CheckRequired always adds
-        /// LineColor, and RequiredField always adds LineThickness, to the flags passed in.
+        /// Translates a disable request into basic-control locks. Color always adds
+        /// LineColor, and Size always adds LineThickness, to the flags passed in.
         /// </summary>
         internal override void DisableControl(DisableControlElement control, BasicSymbolControlFlags disableFlags)
         {
             switch (control)
             {
-                case DisableControlElement.ShowSymbol:
+                case DisableControlElement.Both:
                     panelDefaultColor.Visible = panelDefaultSize.Visible = false;
                     EnableBasicSymbolControl(disableFlags, false);
                     break;
-                case DisableControlElement.CheckRequired:
+                case DisableControlElement.Color:
                     EnableBasicSymbolControl(BasicSymbolControlFlags.LineColor | disableFlags, false);
                     break;
-                case DisableControlElement.RequiredField:
+                case DisableControlElement.Size:
                     EnableBasicSymbolControl(BasicSymbolControlFlags.LineThickness | disableFlags, false);
                     break;
             }
@@ -70,14 +70,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
         /// <summary>
         /// Shows or hides panels to match the symbology type. The image symbol picker appears only
-        /// for a BitmapImage style.
+        /// for a CustomSymbol style.
         /// </summary>
         private void _BuildUI(ISymbologyUIControlData uiData)
         {
             var basicOption = uiData as ISymbologyBasicOptionScope;
             var symbolStyle = this._GetCurrentOptionSymbology(uiData);
 
-            bool isImageSymbol = symbolStyle is ISymbologyImagePolylineFeatureStyle && (symbolStyle as ISymbologyImagePolylineFeatureStyle).SymbolStyle == SymbolStyle.BitmapImage;
+            bool isImageSymbol = symbolStyle is ISymbologyImagePolylineFeatureStyle && (symbolStyle as ISymbologyImagePolylineFeatureStyle).SymbolStyle == SymbolStyle.CustomSymbol;
 
             panelBitmap.Visible = isImageSymbol;
             cmbSymbolName.Visible = isImageSymbol;
@@ -87,7 +87,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 this.cbCustomGraduatedColor.Visible = false;
                 switch (basicOption.SymbologyType)
                 {
-                    case SymbologyOption.Basic:
+                    case SymbologyOption.SingleSymbol:
                         symbolSizeControl.Visible = false;
                         colorPicker.Visible = false;
                         panelColor.Visible = true;
@@ -95,7 +95,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         panelDefaultColor.Visible = false;
                         panelDefaultSize.Visible = false;
                         break;
-                    case SymbologyOption.Graduated:
+                    case SymbologyOption.GraduatedSize:
                         symbolSizeControl.Visible = true;
                         // The size-range control takes the place of the single thickness panel it
                         // replaces.
@@ -120,7 +120,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         // category settings.
                         this.cbCustomGraduatedColor.Visible = uiData is ISymbologyCategorySettings;
                         break;
-                    case SymbologyOption.Custom:
+                    case SymbologyOption.Predefined:
                         panelColor.Visible = true;
                         panelSize.Visible = true;
                         colorPicker.Visible = false;
@@ -384,7 +384,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             this.symbolSizeControl.Enabled = bEnable;
             // The ramp is editable only when the group is and no custom colour is ticked.
             this.colorPicker.Enabled = bEnable && !this.cbCustomGraduatedColor.Checked;
-            //if the control is disable by CheckIsRequired or RequiredFiled,then disable again
+            //if the control is disable by Color or Size,then disable again
             if (bEnable)
             {
                 // Locked controls stay disabled even when the panel is enabled. Disabling the
@@ -532,7 +532,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     _disabledControls.Add(textBoxTransparency);
                 }
             }
-            if ((flags & BasicSymbolControlFlags.Size) > 0)
+            if ((flags & BasicSymbolControlFlags.SizeRange) > 0)
             {
                 symbolSizeControl.Enabled = bEnable;
                 if (!bEnable)
@@ -540,7 +540,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     _disabledControls.Add(symbolSizeControl);
                 }
             }
-            if ((flags & BasicSymbolControlFlags.Color) > 0)
+            if ((flags & BasicSymbolControlFlags.ColorRange) > 0)
             {
                 colorPicker.Enabled = bEnable;
                 if (!bEnable)
@@ -578,7 +578,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
         #region MultiDefineSymbology
         /// <summary>
-        ///  Sets the enabled state of the basic symbol controls while the custom symbology type is selected.
+        ///  Sets the enabled state of the basic symbol controls while the predefined symbology type is selected.
         /// </summary>
         /// <param name="symbologySymbol">The symbol for setting.</param>
         /// <param name="enable"></param>
@@ -596,12 +596,12 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // ISymbologyBasicOptionScope throws NullReferenceException here.
             switch ((symbologySymbol as ISymbologyBasicOptionScope).SymbologyType)
             {
-                case SymbologyOption.Custom:
-                    // The Custom type locks every basic editor. Graduated and GraduatedColor lock
-                    // nothing, which leaves list null.
+                case SymbologyOption.Predefined:
+                    // The Predefined type locks every basic editor. GraduatedSize and GraduatedColor
+                    // lock nothing, which leaves list null.
                     list = new List<Control> { numericLinethickness, colorEditSymbol, cbLineStyle, checkBoxDrawArrow, cbArrowPostion, trackBar, textBoxTransparency, symbolSizeControl, colorPicker };
                     break;
-                case SymbologyOption.Graduated:
+                case SymbologyOption.GraduatedSize:
                     break;
                 case SymbologyOption.GraduatedColor:
 

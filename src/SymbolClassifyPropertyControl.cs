@@ -588,7 +588,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 int totalCount = this.bindingSourceSymbols.Count;
                 GridBindingItem currentItem = this.bindingSourceSymbols[rowIndex] as GridBindingItem;
                 SymbologyOption currentSymType = (this.SymbologyProperty as ISymbologyBasicOptionScope).SymbologyType;
-                if(currentSymType== SymbologyOption.Graduatedsize || currentSymType== SymbologyOption.Graduatedcolor)
+                if(currentSymType== SymbologyOption.GraduatedSize || currentSymType== SymbologyOption.GraduatedColor)
                 {
                     if (rowIndex < totalCount - 1)
                     {
@@ -848,10 +848,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         {
             switch (symType)
             {
-                case SymbologyOption.Graduatedsize:
+                case SymbologyOption.GraduatedSize:
                     this._UpdataBindItemSymbolBySize(symbolSelected, bindItem.Symbol);
                     break;
-                case SymbologyOption.Graduatedcolor:
+                case SymbologyOption.GraduatedColor:
                     this._UpdataBindItemSymbolByColor(symbolSelected, bindItem.Symbol);
                     break;
                 case SymbologyOption.UniqueValue:
@@ -1021,11 +1021,11 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // Unique-value symbols are left as they are, because each class is styled on its own.
             switch (item.SymbolType)
             {
-                case SymbologyOption.Graduatedsize:
+                case SymbologyOption.GraduatedSize:
                     this._UpdataBindItemSymbolBySize(changedSymbol, item.SymbolFeature);
                     break;
 
-                case SymbologyOption.Graduatedcolor:
+                case SymbologyOption.GraduatedColor:
                     this._UpdataBindItemSymbolByColor(changedSymbol, item.SymbolFeature);
                     break;
                 case SymbologyOption.UniqueValue:
@@ -1119,7 +1119,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             }
             List<ISymbologyFeatureStyle> featureSymbols = new List<ISymbologyFeatureStyle>(breakValuesCount);
 
-            if (classifyType == SymbologyOption.Graduatedsize)
+            if (classifyType == SymbologyOption.GraduatedSize)
             {
 
                 ISymbologyGraduatedSizeSpecific graduatedSizeRange = null;
@@ -1144,7 +1144,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     }
                 }
             }
-            else if (classifyType == SymbologyOption.Graduatedcolor)
+            else if (classifyType == SymbologyOption.GraduatedColor)
             {
                 ISymbologyGraduatedColorSpecific graduatedColor = null;
                 if (this.SymbologyProperty is ISymbologyPointDefaultSetting)
@@ -1235,8 +1235,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         {
             switch (symbolType)
             {
-                case SymbologyOption.Graduatedsize:
-                case SymbologyOption.Graduatedcolor:
+                case SymbologyOption.GraduatedSize:
+                case SymbologyOption.GraduatedColor:
                     this.buttonClassify.Enabled = true;
                     this.buttonAdd.Enabled = false;
                     this.buttonAddAll.Enabled = false;
@@ -1281,7 +1281,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             if (featureStyle is ISymbologyImagePolylineFeatureStyle)
             {
                 ISymbologyImagePolylineFeatureStyle imagePolylineSym = (ISymbologyImagePolylineFeatureStyle)featureStyle;
-                if (imagePolylineSym.SymbolStyle == SymbolStyle.BitmapSymbol && imagePolylineSym.Bitmap != null
+                if (imagePolylineSym.SymbolStyle == SymbolStyle.CustomSymbol && imagePolylineSym.Bitmap != null
                     && !string.IsNullOrEmpty(imagePolylineSym.Bitmap.BitmapName))
                 {
                     styleWidth = 64;
@@ -1646,7 +1646,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 if (basicSymbol != null)
                 {
                     ISymbologyFeatureStyle curStyle = editedSymbolStyle == null ? this._GetCurrentOptionSymbology(this.SymbologyProperty) : editedSymbolStyle;
-                    if (basicSymbol.SymbologyType == SymbologyOption.Graduatedsize)
+                    if (basicSymbol.SymbologyType == SymbologyOption.GraduatedSize)
                     {
                         ISymbologyGraduatedSizeSpecific graduatedSizeRange = null;
                         if (this.SymbologyProperty is ISymbologyPointDefaultSetting)
@@ -1672,7 +1672,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                             }
                         }
                     }
-                    else if (basicSymbol.SymbologyType == SymbologyOption.Graduatedcolor)
+                    else if (basicSymbol.SymbologyType == SymbologyOption.GraduatedColor)
                     {
                         ISymbologyGraduatedColorSpecific graduatedColor = null;
                         if (this.SymbologyProperty is ISymbologyPointDefaultSetting)
@@ -1791,7 +1791,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         }
                         fcs.Dispose();
                     }
-                    else if (option.SymbologyType == SymbologyOption.Graduatedcolor)
+                    else if (option.SymbologyType == SymbologyOption.GraduatedColor)
                     {
                         ISymbologyCategorySettings ca = this.SymbologyProperty as ISymbologyCategorySettings;
                         if (ca != null && ca.UseCustomColor)
@@ -1832,7 +1832,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             //访问当前的分类节点特性是否具有默认值
             ISymbologyBasicOptionScope symbol = this.SymbologyProperty as ISymbologyBasicOptionScope;
             ISymbologyCategorySettings classifyProps = this.SymbologyProperty as ISymbologyCategorySettings;
-            if (symbol != null && classifyProps!=null && symbol.SymbologyType!=SymbologyOption.Nostatistics)
+            if (symbol != null && classifyProps!=null && symbol.SymbologyType!=SymbologyOption.SingleSymbol)
             {
                 ISymbologyCategorySetting si = classifyProps.SpecifiedSymbols.Find(x => x.IsOthersStyle && x.SymbolType == symbol.SymbologyType);
                 if(si!=null)
@@ -1853,8 +1853,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 ISymbologyCategorySetting newAdvElement = _ConvertToAdvSymbolElement(symbol.SymbologyType, others, defaultKey, defaultDesc, true);
                 switch (symbol.SymbologyType)
                 {
-                    case SymbologyOption.Graduatedsize:
-                    case SymbologyOption.Graduatedcolor:
+                    case SymbologyOption.GraduatedSize:
+                    case SymbologyOption.GraduatedColor:
                         this.bindingSourceSymbols.Insert(0, newGridItem);
                         break;
                     case SymbologyOption.UniqueValue:
@@ -1862,7 +1862,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         break;
                 }
                 //其他类型不会处理
-                if (symbol.SymbologyType == SymbologyOption.Graduatedcolor || symbol.SymbologyType == SymbologyOption.Graduatedsize)
+                if (symbol.SymbologyType == SymbologyOption.GraduatedColor || symbol.SymbologyType == SymbologyOption.GraduatedSize)
                 {
                     this._Refresh();
                 }

@@ -179,18 +179,18 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Click(editor, "buttonAddDefault");
             Assert.Equal(new[] { 0, 51, 102, 153, 204 }, layer.SpecifiedSymbols.OrderBy(x => !x.IsOthersStyle).Select(x => (int)x.SymbolFeature.FillColor.R));
 
-            layer.SymbologyType = SymbologyOption.Graduated_Size;
-            editor.ChangeSymbologyType(SymbologyOption.Graduated_Size);
+            layer.SymbologyType = SymbologyOption.GraduatedSize;
+            editor.ChangeSymbologyType(SymbologyOption.GraduatedSize);
             Classify(editor, 3);
             // Sizes 2 to 10 in three steps, both ends included.
-            Assert.Equal(new[] { 2f, 6f, 10f }, layer.SpecifiedSymbols.Where(x => x.SymbolType == SymbologyOption.Graduated_Size)
+            Assert.Equal(new[] { 2f, 6f, 10f }, layer.SpecifiedSymbols.Where(x => x.SymbolType == SymbologyOption.GraduatedSize)
                 .Select(x => ((Point)x.SymbolFeature).PointSize));
             Assert.Equal(5, layer.SpecifiedSymbols.Count(x => x.SymbolType == SymbologyOption.GraduatedColor));
 
             // Changing the field clears the settings of this mode only.
             Ui.Find<ComboBox>(editor, "cmbField").SelectedValue = "KIND";
             Assert.Equal("KIND", layer.SymbolField);
-            Assert.DoesNotContain(layer.SpecifiedSymbols, x => x.SymbolType == SymbologyOption.Graduated_Size);
+            Assert.DoesNotContain(layer.SpecifiedSymbols, x => x.SymbolType == SymbologyOption.GraduatedSize);
             Assert.Equal(5, layer.SpecifiedSymbols.Count);
         }
 
@@ -213,9 +213,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Assert.Equal(new[] { Color.FromArgb(0, 0, 255), Color.FromArgb(127, 0, 128) }, layer.SpecifiedSymbols.Select(x => ((Polygon)x.SymbolFeature).FillColor));
 
             // A polygon has no size range, so graduated size makes no classes.
-            layer.PolygonStyles.Add(SymbologyOption.Graduated_Size, new Polygon());
-            layer.SymbologyType = SymbologyOption.Graduated_Size;
-            editor.ChangeSymbologyType(SymbologyOption.Graduated_Size);
+            layer.PolygonStyles.Add(SymbologyOption.GraduatedSize, new Polygon());
+            layer.SymbologyType = SymbologyOption.GraduatedSize;
+            editor.ChangeSymbologyType(SymbologyOption.GraduatedSize);
             Classify(editor, 2);
             Assert.Equal(2, layer.SpecifiedSymbols.Count);
         }

@@ -134,7 +134,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             { SymbologyOption.SingleSymbol, new Point() },
             { SymbologyOption.UniqueValue, new Point() },
             { SymbologyOption.GraduatedColor, new Point() },
-            { SymbologyOption.Graduated_Size, new Point() },
+            { SymbologyOption.GraduatedSize, new Point() },
             { SymbologyOption.Predefined, new Point() },
         };
     }
@@ -146,7 +146,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             { SymbologyOption.SingleSymbol, new ImagePolyline() },
             { SymbologyOption.UniqueValue, new ImagePolyline() },
             { SymbologyOption.GraduatedColor, new ImagePolyline() },
-            { SymbologyOption.Graduated_Size, new ImagePolyline() },
+            { SymbologyOption.GraduatedSize, new ImagePolyline() },
             { SymbologyOption.Predefined, new ImagePolyline() },
         };
     }

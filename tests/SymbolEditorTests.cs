@@ -23,7 +23,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         [Fact]
         public void PointEditorWritesEachEditIntoTheStyleOfTheLayersModeAndTheSizeRange()
         {
-            var layer = new PointLayer { SymbologyType = SymbologyOption.Graduated_Size };
+            var layer = new PointLayer { SymbologyType = SymbologyOption.GraduatedSize };
             var editor = Open(new PointSymbolPropControl(), layer);
             var changed = new List<string>();
             editor.SymbologyPropertyChanged += (sender, e) => changed.Add(e.PropertyName);
@@ -34,7 +34,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
             Ui.Find<NumericUpDown>(editor, "numericOutlineSize").Value = 2.5m;
             Ui.Find<NumericUpDown>(editor, "numericSizeTo").Value = 20;
 
-            var style = (Point)layer.PointStyles[SymbologyOption.Graduated_Size];
+            var style = (Point)layer.PointStyles[SymbologyOption.GraduatedSize];
             Assert.Equal(PointSymbolType.Triangle, style.PointStyle);
             Assert.Equal(Color.Yellow, style.FillColor);
             Assert.Equal(Color.White, style.OutlineColor);
@@ -133,7 +133,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Tests
         [Theory]
         [InlineData(SymbologyOption.SingleSymbol, false, false)]
         [InlineData(SymbologyOption.GraduatedColor, true, false)]
-        [InlineData(SymbologyOption.Graduated_Size, false, true)]
+        [InlineData(SymbologyOption.GraduatedSize, false, true)]
         public void EachGraduatedModeShowsItsRampOrRangeInPlaceOfTheSingleEditor(SymbologyOption mode, bool ramp, bool range)
         {
             foreach (SymbologyUIControlBase editor in new SymbologyUIControlBase[]

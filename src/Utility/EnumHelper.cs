@@ -12,18 +12,17 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Utility
     public static class EnumHelper
     {
         /// <summary>
-        /// Each value of the enum once, in Enum.GetValues order, as a pair of the value (Key) and
-        /// its description (Value). Aliases of a value are not listed again.
+        /// Each value of the enum, in Enum.GetValues order, as a pair of the value (Key) and its
+        /// description (Value).
         /// </summary>
         public static List<KeyValuePair<Enum, string>> ToList(Type enumType)
         {
-            return Enum.GetValues(enumType).Cast<Enum>().Distinct()
+            return Enum.GetValues(enumType).Cast<Enum>()
                 .Select(x => new KeyValuePair<Enum, string>(x, x.GetDescription())).ToList();
         }
 
         /// <summary>
-        /// The [Description] text of the value, else its name. The description may stand on any
-        /// of the names that share the value.
+        /// The [Description] text of the value, else its name.
         /// </summary>
         public static string GetDescription(this Enum value)
         {

@@ -106,7 +106,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Utility
         /// </summary>
         private static Image _GetBitmap(SymbolStyle symbolStyle, ISymbologyPointBitmap bitmap)
         {
-            if (symbolStyle == SymbolStyle.BitmapImage && bitmap != null && !string.IsNullOrEmpty(bitmap.BitmapName) && bitmap.GetResourceBitmap != null)
+            if (symbolStyle == SymbolStyle.CustomSymbol && bitmap != null && !string.IsNullOrEmpty(bitmap.BitmapName) && bitmap.GetResourceBitmap != null)
             {
                 return bitmap.GetResourceBitmap(bitmap.BitmapName);
             }

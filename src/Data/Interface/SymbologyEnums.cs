@@ -1,6 +1,5 @@
 /*
- * The enumerations of the symbology data. Where the editors use different names for one meaning,
- * the other names are aliases of one member, so a value set under one name is read under another.
+ * The enumerations of the symbology data, one name for each value.
  */
 using System;
 using System.ComponentModel;
@@ -14,31 +13,21 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
     {
         [Description("Single symbol")]
         SingleSymbol = 0,
-        Basic = SingleSymbol,
-        General = SingleSymbol,
-        Nostatistics = SingleSymbol,
 
         [Description("Unique values")]
         UniqueValue = 1,
-        DefaultOption = UniqueValue,
 
         [Description("Graduated color")]
         GraduatedColor = 2,
-        Graduatedcolor = GraduatedColor,
-        Graduated_Color = GraduatedColor,
 
         [Description("Graduated size")]
-        Graduated_Size = 3,
-        Graduated = Graduated_Size,
-        Graduatedsize = Graduated_Size,
+        GraduatedSize = 3,
 
         /// <summary>
         /// A predefined symbol: the basic editors are locked.
         /// </summary>
         [Description("Predefined")]
         Predefined = 4,
-        Default = Predefined,
-        Custom = Predefined,
     }
 
     public enum SymbolStyle
@@ -51,8 +40,6 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
         /// </summary>
         [Description("Custom symbol")]
         CustomSymbol = 1,
-        BitmapImage = CustomSymbol,
-        BitmapSymbol = CustomSymbol,
     }
 
     public enum FeatureType
@@ -130,17 +117,15 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
         /// </summary>
         Enabled_No_DisableControl = 0,
 
+        /// <summary>
+        /// The size or thickness editors; a polygon's outline editors.
+        /// </summary>
         Size = 1,
-        RequiredField = Size,
-        LineControl = Size,
-
+        /// <summary>
+        /// The colour editors; a polygon's fill editors.
+        /// </summary>
         Color = 2,
-        CheckRequired = Color,
-        FillControl = Color,
-
         Both = 3,
-        ShowSymbol = Both,
-        DefaultSymbolControl = Both,
     }
 
     /// <summary>
@@ -164,18 +149,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
         ArrowDirection = 256,
         ArrowPosition = 512,
         Transparency = 1024,
-        Layertransparency = Transparency,
         /// <summary>
         /// The graduated size range.
         /// </summary>
-        Size = 2048,
-        PointSizeRange = Size,
+        SizeRange = 2048,
         /// <summary>
         /// The graduated colour ramp.
         /// </summary>
-        Color = 4096,
-        Colorpicker = Color,
-        ColorRange = Color,
+        ColorRange = 4096,
         /// <summary>
         /// A polygon's outline editors.
         /// </summary>
@@ -183,7 +164,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
         /// <summary>
         /// A polygon's fill editors.
         /// </summary>
-        FillControls = FillColor | Color,
+        FillControls = FillColor | ColorRange,
     }
 
     [Flags]
