@@ -208,7 +208,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             colorDialog.FullOpen = false;
             colorDialog.AnyColor = false;
             DataGridViewRow row = listViewClassify.Rows[e.RowIndex];
-            var numericBreaValue = row.DataBoundItem;
+            var numericBreakValue = row.DataBoundItem;
         }
 
 
@@ -261,17 +261,17 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         {
             List<ClassifyBindingItem> gItems = bindingSourceBreakValues.DataSource as List<ClassifyBindingItem>;
             int n = (int)numericUpDownNO.Value;
-            List<ClassifyBindingItem> ttt = new List<ClassifyBindingItem>(n);
+            List<ClassifyBindingItem> breakItems = new List<ClassifyBindingItem>(n);
             if (gItems != null && gItems.Count > 0)
             {
                 List<float> cals = this._CalEquidistanceBreakValues(this._minValue, this._maxValue, n);
                 for (int i = 0; i < n ; i++)
                 {
-                    ttt.Add(new ClassifyBindingItem() { BreakValue = cals[i] });
+                    breakItems.Add(new ClassifyBindingItem() { BreakValue = cals[i] });
                 }
             }
             gItems.Clear();
-            bindingSourceBreakValues.DataSource = ttt;
+            bindingSourceBreakValues.DataSource = breakItems;
         }
 
         /// <summary>
@@ -291,10 +291,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 return result;
             }
 
-            float dlta = (max - min) / nCount;
+            float delta = (max - min) / nCount;
             for (int i = 0; i < nCount; i++)
             {
-                result.Add(min + (i) * dlta);
+                result.Add(min + (i) * delta);
             }
             return result;
         }

@@ -149,11 +149,11 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     this.cmbField.DisplayMember = "Value";
                     this.cmbField.ValueMember = "Key";
                     
-                    var tars = validFields.Find(x => x.Key == advProps.SymbolField);
+                    var storedField = validFields.Find(x => x.Key == advProps.SymbolField);
                     // Find returns a default pair with a null Value when the stored field is not
                     // in the list. In that case the field is reset to whatever the combo box
                     // selects after binding.
-                    if (tars.Value == null && validFields.Count>0)
+                    if (storedField.Value == null && validFields.Count>0)
                     {
                         advProps.SymbolField = this.cmbField.SelectedValue as string;
                     }
@@ -746,17 +746,17 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // on every pass.
             for (int i = 0; i < classifyCount; i++)
             {
-                int rFenMu = (to.R - from.R) / classifyCount;
-                int gFenMu = (to.G - from.G) / classifyCount;
-                int bFenMu = (to.B - from.B) / classifyCount;
+                int rStep = (to.R - from.R) / classifyCount;
+                int gStep = (to.G - from.G) / classifyCount;
+                int bStep = (to.B - from.B) / classifyCount;
                 if (!isInvert)
                 {
-                    Color curColor = Color.FromArgb(from.R + rFenMu * i, from.G + gFenMu * i, from.B + bFenMu * i);
+                    Color curColor = Color.FromArgb(from.R + rStep * i, from.G + gStep * i, from.B + bStep * i);
                     colors.Add(curColor);
                 }
                 else
                 {
-                    Color curColor = Color.FromArgb(to.R - rFenMu * i, to.G - gFenMu * i, to.B - bFenMu * i);
+                    Color curColor = Color.FromArgb(to.R - rStep * i, to.G - gStep * i, to.B - bStep * i);
                     colors.Add(curColor);
                 }
             }
@@ -779,10 +779,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             }
             else
             {
-                float fenMu = (sizeTo - sizeFrom) / (classifyCount - 1);
+                float step = (sizeTo - sizeFrom) / (classifyCount - 1);
                 for (int i = 0; i < classifyCount; i++)
                 {
-                    sizes.Add(sizeFrom + i * fenMu);
+                    sizes.Add(sizeFrom + i * step);
                 }
             }
 
@@ -810,8 +810,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     {
                         if (p.PropertyType.IsInterface)
                         {
-                            var yo = p.GetValue(symbol, null);
-                            p.SetValue(destObj, _SimpleClone(yo), null);
+                            var value = p.GetValue(symbol, null);
+                            p.SetValue(destObj, _SimpleClone(value), null);
                         }
                         else
                         {
@@ -849,10 +849,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             switch (symType)
             {
                 case SymbologyOption.GraduatedSize:
-                    this._UpdataBindItemSymbolBySize(symbolSelected, bindItem.Symbol);
+                    this._UpdateBindItemSymbolBySize(symbolSelected, bindItem.Symbol);
                     break;
                 case SymbologyOption.GraduatedColor:
-                    this._UpdataBindItemSymbolByColor(symbolSelected, bindItem.Symbol);
+                    this._UpdateBindItemSymbolByColor(symbolSelected, bindItem.Symbol);
                     break;
                 case SymbologyOption.UniqueValue:
                     this._PropertyAssign(bindItem.Symbol, symbolSelected);
@@ -882,16 +882,15 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             List<ISymbologyCategorySetting> elementList = new List<ISymbologyCategorySetting>();
             if (symbol != null)
             {
-                ISymbologyCategorySettings advSym = symbol;
-                if (advSym.SpecifiedSymbols != null)
+                if (symbol.SpecifiedSymbols != null)
                 {
-                    ISymbologyCategorySetting defaultSetting = advSym.SpecifiedSymbols.Find(x => x.SymbolType == type && x.IsOthersStyle);
+                    ISymbologyCategorySetting defaultSetting = symbol.SpecifiedSymbols.Find(x => x.SymbolType == type && x.IsOthersStyle);
                     if (defaultSetting != null)
                     {
                         elementList.Add(defaultSetting);
                     }
 
-                    elementList.AddRange(advSym.SpecifiedSymbols.FindAll(x => x.SymbolType == type && !x.IsOthersStyle));
+                    elementList.AddRange(symbol.SpecifiedSymbols.FindAll(x => x.SymbolType == type && !x.IsOthersStyle));
                 }
 
             }
@@ -902,7 +901,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         /// Copies everything except fill colour, so each class keeps its graduated colour while
         /// taking the shared style. This applies only when the feature types match.
         /// </summary>
-        private void _UpdataBindItemSymbolByColor(ISymbologyFeatureStyle symbolSelected, ISymbologyFeatureStyle binditemSymbol)
+        private void _UpdateBindItemSymbolByColor(ISymbologyFeatureStyle symbolSelected, ISymbologyFeatureStyle binditemSymbol)
         {
             if (symbolSelected != null && binditemSymbol != null && symbolSelected.FeatureType == binditemSymbol.FeatureType)
             {
@@ -959,7 +958,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         /// Copies everything except point size or line thickness, so each class keeps its graduated
         /// size. Polygon outline thickness is left unchanged for the same reason.
         /// </summary>
-        private void _UpdataBindItemSymbolBySize(ISymbologyFeatureStyle symbolSelected, ISymbologyFeatureStyle binditemSymbol)
+        private void _UpdateBindItemSymbolBySize(ISymbologyFeatureStyle symbolSelected, ISymbologyFeatureStyle binditemSymbol)
         {
             if (symbolSelected != null && binditemSymbol != null && symbolSelected.FeatureType == binditemSymbol.FeatureType)
             {
@@ -1022,11 +1021,11 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             switch (item.SymbolType)
             {
                 case SymbologyOption.GraduatedSize:
-                    this._UpdataBindItemSymbolBySize(changedSymbol, item.SymbolFeature);
+                    this._UpdateBindItemSymbolBySize(changedSymbol, item.SymbolFeature);
                     break;
 
                 case SymbologyOption.GraduatedColor:
-                    this._UpdataBindItemSymbolByColor(changedSymbol, item.SymbolFeature);
+                    this._UpdateBindItemSymbolByColor(changedSymbol, item.SymbolFeature);
                     break;
                 case SymbologyOption.UniqueValue:
                     break;
@@ -1075,17 +1074,16 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
         /// isAddNewItems flag do not change the result.
         /// </summary>
         private List<GridBindingItem> _ConvertClassifyElementsToGridBindingItems(SymbologyOption classify, int transparency,
-            ISymbologyCategorySettings chanegdSymbol,bool isAddNewItems=false)
+            ISymbologyCategorySettings changedSymbol,bool isAddNewItems=false)
         {
             List<GridBindingItem> bindingItems = new List<GridBindingItem>();
-            ISymbologyCategorySettings advChanegdSymbol = chanegdSymbol;
-            if (advChanegdSymbol != null)
+            if (changedSymbol != null)
             {
                 //获取当前类型中的指定值
-                var elements = this._GetSpecifiedElementsByClassifyType(chanegdSymbol, classify);
+                var elements = this._GetSpecifiedElementsByClassifyType(changedSymbol, classify);
                 if (elements.Count>0)
                 {
-                    var fieldValues = advChanegdSymbol.GetFieldValueTypeFromName(advChanegdSymbol.SymbolField);
+                    var fieldValues = changedSymbol.GetFieldValueTypeFromName(changedSymbol.SymbolField);
 
                     elements.ForEach(x =>
                     {
@@ -1093,7 +1091,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         GridBindingItem gridItem = new GridBindingItem(x.SymbolFeature)
                         {
                             Key = x.Value,
-                            BreakValue = x.IsOthersStyle ? "Others" : this._GetDefaultValueDescription(chanegdSymbol, x.Value).Value,
+                            BreakValue = x.IsOthersStyle ? "Others" : this._GetDefaultValueDescription(changedSymbol, x.Value).Value,
                             Description = x.Description,
                             Image = this._CreateGridStyleSample(x.SymbolFeature),
                             IsDefaultStyle = x.IsOthersStyle
@@ -1471,7 +1469,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 return;
             }
             List<GridBindingItem> bindItems = new List<GridBindingItem>();
-            List<ISymbologyCategorySetting> elemens = new List<ISymbologyCategorySetting>();
+            List<ISymbologyCategorySetting> elements = new List<ISymbologyCategorySetting>();
 
             if (fieldInfo.FieldValuesDescriptions!=null)
             {
@@ -1485,13 +1483,13 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     bindItems.Add(newItem);
                     ISymbologyCategorySetting ele = this._ConvertToAdvSymbolElement(SymbologyOption.UniqueValue,
                         newSymbol, pair.Key, description);
-                    elemens.Add(ele);
+                    elements.Add(ele);
                 }
             }
             this.bindingSourceSymbols.DataSource = bindItems;
             this.ControlChanged(() =>
             {
-                classifyProps.SpecifiedSymbols.AddRange(elemens);
+                classifyProps.SpecifiedSymbols.AddRange(elements);
             }, "SpecifiedSymbols");
         }
 
@@ -1549,7 +1547,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             }
         }
 
-        private void _SynSpecElementWithGridItem(GridBindingItem gridItem, ISymbologyCategorySetting element)
+        private void _SyncSpecElementWithGridItem(GridBindingItem gridItem, ISymbologyCategorySetting element)
         {
             if (gridItem != null && element != null)
             {
@@ -1601,7 +1599,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         ISymbologyCategorySetting element = specifiedElements.Find(x => object.ReferenceEquals(x.SymbolFeature, bindingItem.Symbol));
                         if(element!=null)
                         {
-                            this._SynSpecElementWithGridItem(bindingItem, element);
+                            this._SyncSpecElementWithGridItem(bindingItem, element);
                         }
                     }
                 }
@@ -1737,8 +1735,8 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     var validFields = advProps.GetAllFieldsForClassify(symbologyType).ToList();
                     this.BeginSetData();
                     this.cmbField.DataSource = validFields;
-                    var tars = validFields.FindAll(x => x.Key == advProps.SymbolField);
-                    if (tars.Count > 0)
+                    var storedFields = validFields.FindAll(x => x.Key == advProps.SymbolField);
+                    if (storedFields.Count > 0)
                     {
                         this.cmbField.SelectedValue = advProps.SymbolField;
                     }
@@ -1845,9 +1843,9 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 ISymbologyFeatureStyle others = this._SimpleClone(currentStyle);
                 // Reserved key for the catch-all setting. A real field value must not use it.
                 string defaultKey = "@@@Others@@@";
-                string defaultLablel = "Others";
+                string defaultLabel = "Others";
                 string defaultDesc = "Values not defined";
-                var newGridItem = this._ConvertToGridItem(others, this._GetLayerTransparency(currentStyle), defaultKey, defaultLablel,
+                var newGridItem = this._ConvertToGridItem(others, this._GetLayerTransparency(currentStyle), defaultKey, defaultLabel,
                     defaultDesc, true);
                 
                 ISymbologyCategorySetting newAdvElement = _ConvertToAdvSymbolElement(symbol.SymbologyType, others, defaultKey, defaultDesc, true);
