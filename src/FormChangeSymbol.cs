@@ -96,8 +96,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             if ((basicSymbol is ISymbologyPointFeatureStyle)|| (basicSymbol is ISymbologyImagePolylineFeatureStyle))
             {
                
-                cmbSymbolType.DataSource = basicSymbol is ISymbologyImagePolylineFeatureStyle ? EnumHelper.ToList(typeof(SymbolStyle))
-                    : EnumHelper.ToList(typeof(SymbolStyle));
+                cmbSymbolType.DataSource = EnumHelper.ToList(typeof(SymbolStyle));
                 cmbSymbolType.DisplayMember = "Value";
                 // With Key as the value member, assigning SelectedValue below selects the item
                 // whose Key equals _symbolStyle.

@@ -43,8 +43,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             {
                 // The spin box has no decimal places and a range of 1..10000, so truncating to int
                 // loses nothing. For example, 12 becomes 12.
-                var fonSize = (int)spinboxfontSize.Value;
-                ((ISymbologyLabel)SymbologyProperty).FontSize = fonSize;
+                ((ISymbologyLabel)SymbologyProperty).FontSize = (int)spinboxfontSize.Value;
             }, "FontSize");
         }
 
@@ -167,9 +166,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // state.
             cbShowLabel.Checked = labelData.LabelVisible;
 
-            var s = !cbShowLabel.Enabled;
-
-            groupBox.Enabled = cbShowLabel.Checked && !s;
+            groupBox.Enabled = cbShowLabel.Checked && cbShowLabel.Enabled;
         }
 
         /// <summary>

@@ -34,27 +34,27 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
         protected override void SetDataToUI(ISymbologyUIControlData uiData)
         {
-            var bitmapSymbology = uiData as IMzChartRasterSymbology;
+            var rasterSymbology = uiData as IMzChartRasterSymbology;
             // Only IMzChartRasterSymbology data is accepted; any other type throws.
-            if (bitmapSymbology == null)
+            if (rasterSymbology == null)
                 throw new Exception("UI data error.");
 
             // The panel layout follows the raster type, so it is built before the field values are
             // filled in.
-            _BuildUI(uiData as IMzChartRasterSymbology);
+            _BuildUI(rasterSymbology);
 
-            tbTitle.Text = bitmapSymbology.Title;
-            tbFileName.Text = bitmapSymbology.FileName;
-            numericItemNo.Value = bitmapSymbology.ItemNo;
-            tbFileName.ToolTip = bitmapSymbology.FileName;
-            if (_coordinateSystem != null && bitmapSymbology.CoordinateSystem != null)
+            tbTitle.Text = rasterSymbology.Title;
+            tbFileName.Text = rasterSymbology.FileName;
+            numericItemNo.Value = rasterSymbology.ItemNo;
+            tbFileName.ToolTip = rasterSymbology.FileName;
+            if (_coordinateSystem != null && rasterSymbology.CoordinateSystem != null)
             {
-                _coordinateSystem.MapProjection = bitmapSymbology.CoordinateSystem;
+                _coordinateSystem.MapProjection = rasterSymbology.CoordinateSystem;
             }
             // The combo box values are eumUnit items, so the stored int is cast first. A boxed int
             // would not equal a boxed enum, and nothing would be selected.
-            cbZValueUnit.SelectedValue = (eumUnit) bitmapSymbology.ZValueUnitEnum;
-            ChangeVisible(bitmapSymbology.ShowSymbol);
+            cbZValueUnit.SelectedValue = (eumUnit) rasterSymbology.ZValueUnitEnum;
+            ChangeVisible(rasterSymbology.ShowSymbol);
         }
 
         protected override void PrepareSetData(ISymbologyUIControlData uiData)
@@ -215,14 +215,14 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             return base.Validation(out msg);
         }
 
-        private void _BuildUI(IMzChartRasterSymbology mzCharRasterSymbologyData)
+        private void _BuildUI(IMzChartRasterSymbology mzChartRasterSymbologyData)
         {
-            if (mzCharRasterSymbologyData == null)
+            if (mzChartRasterSymbologyData == null)
             {
                 throw new ArgumentNullException("Symbology data is null.");
             }
             
-            switch (mzCharRasterSymbologyData.MzChartRasterType)
+            switch (mzChartRasterSymbologyData.MzChartRasterType)
             {
                 case CustomMzChartRasterType.Dfs2:
                     panelDfs2.Visible = true;                    

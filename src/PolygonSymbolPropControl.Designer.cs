@@ -180,7 +180,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             this.textBoxTransparency.Size = new System.Drawing.Size(32, 20);
             this.textBoxTransparency.TabIndex = 29;
             this.textBoxTransparency.Text = "0";
-            this.textBoxTransparency.Validated += new System.EventHandler(this.tbTransprency_Validated);
+            this.textBoxTransparency.Validated += new System.EventHandler(this.tbTransparency_Validated);
             // 
             // label7
             // 

@@ -267,7 +267,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             }
         }
 
-        private void tbTransprency_Validated(object sender, EventArgs e)
+        private void tbTransparency_Validated(object sender, EventArgs e)
         {
             int transparency = 0;
             if (int.TryParse(textBoxTransparency.Text, NumberStyles.Integer, CultureInfo.CurrentCulture, out transparency))

@@ -164,22 +164,20 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             ArrayList arraylist = new ArrayList();
             if (symbolStyle != null)
             {
-                var arrowPostions = new List<PositionOfArrow>();
-                var polylineFeatureStyle = this._GetCurrentOptionSymbology(uiData);
+                var arrowPositions = new List<PositionOfArrow>();
                 // When no position list is supplied, only Start and End are offered.
-                if (polylineFeatureStyle.GetPostionArrowSources != null)
+                if (symbolStyle.GetPostionArrowSources != null)
                 {
-                    arrowPostions = polylineFeatureStyle.GetPostionArrowSources;
+                    arrowPositions = symbolStyle.GetPostionArrowSources;
                 }
                 else
                 {
-                    arrowPostions.Add(PositionOfArrow.Start);
-                    arrowPostions.Add(PositionOfArrow.End);
+                    arrowPositions.Add(PositionOfArrow.Start);
+                    arrowPositions.Add(PositionOfArrow.End);
                 }
-                foreach (PositionOfArrow arrowPostion in arrowPostions)
+                foreach (PositionOfArrow arrowPosition in arrowPositions)
                 {
-                    Enum arrowPosEnum = (Enum)arrowPostion;
-                    arraylist.Add(new System.Collections.Generic.KeyValuePair<System.Enum, string>(arrowPosEnum, arrowPosEnum.GetDescription()));
+                    arraylist.Add(new System.Collections.Generic.KeyValuePair<System.Enum, string>(arrowPosition, arrowPosition.GetDescription()));
                 }
             }
             //Set the tha data source for the arrow postion,Start/End
@@ -289,19 +287,19 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // place write the same two properties.
             numericUpDownDefault.Value = Convert.ToDecimal(symbolStyle.LineThickness, CultureInfo.CurrentCulture);
 
-            //build the point color
-            var pointSetting = uiData as ISymbologyPolylineDefaultSetting;
+            //build the line color
+            var polylineSetting = uiData as ISymbologyPolylineDefaultSetting;
 
             //Need reset the currect UI to graduated color symboolgy
-            if (pointSetting != null)
+            if (polylineSetting != null)
             {
                 // The range editors receive the setting's ramp and thickness range directly.
-                this.colorPicker.SymbologyProperty = pointSetting.GraduatedColorRamp;
-                this.symbolSizeControl.SymbologyProperty = pointSetting.GraduatedThicknessRange;
-                var showSymbol = (pointSetting as ISymbologyBasicOptionScope).ShowSymbol;
+                this.colorPicker.SymbologyProperty = polylineSetting.GraduatedColorRamp;
+                this.symbolSizeControl.SymbologyProperty = polylineSetting.GraduatedThicknessRange;
+                var showSymbol = (polylineSetting as ISymbologyBasicOptionScope).ShowSymbol;
                 // This has to run before EnableControl. It fills _controlsChangeStatus, which
                 // _EnableUI then re-disables after turning the group on.
-                this._EnableDefaultSymbology(pointSetting, false);
+                this._EnableDefaultSymbology(polylineSetting, false);
                 this.EnableControl(showSymbol);
             }
 
@@ -661,7 +659,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                         this.ControlChanged(() =>
                         {
                             // Only the key is stored; the image itself is not written.
-                            bitmapData.BitmapName = comboBoxItem.Key as string;
+                            bitmapData.BitmapName = comboBoxItem.Key;
                         }, "BitmapName");
                     }
                 }

@@ -108,7 +108,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                 var r = SymbologyProperty as ISymbologyPalette;
                 if (r != null)
                     r.ColorPaletteOption = (ColorPaletteOption)comboPaletteShowOption.SelectedIndex;
-                _UpdatePaletteData(SymbologyProperty as ISymbologyPalette);
+                _UpdatePaletteData(SymbologyProperty);
             }, "ColorPaletteOption");
         }
 
