@@ -45,7 +45,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
 
         /// <summary>
         /// Translates a disable request into basic-control locks. Color always adds
-        /// LineColor, and Size always adds LineThickness, to the flags passed in.
+        /// FillColor, and Size always adds LineThickness, to the flags passed in.
         /// </summary>
         internal override void DisableControl(DisableControlElement control, BasicSymbolControlFlags disableFlags)
         {
@@ -56,7 +56,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     EnableBasicSymbolControl(disableFlags, false);
                     break;
                 case DisableControlElement.Color:
-                    EnableBasicSymbolControl(BasicSymbolControlFlags.LineColor | disableFlags, false);
+                    EnableBasicSymbolControl(BasicSymbolControlFlags.FillColor | disableFlags, false);
                     break;
                 case DisableControlElement.Size:
                     EnableBasicSymbolControl(BasicSymbolControlFlags.LineThickness | disableFlags, false);
@@ -476,7 +476,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
             // no controls locked by this method.
             _disabledControls.Clear();
             // Flags are tested bitwise, so one call can lock several editors. For example,
-            // LineColor | LineThickness locks both colorEditSymbol and numericLinethickness.
+            // FillColor | LineThickness locks both colorEditSymbol and numericLinethickness.
             if ((flags & BasicSymbolControlFlags.LineThickness) > 0)
             {
                 numericLinethickness.Enabled = bEnable;
@@ -485,7 +485,7 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology
                     _disabledControls.Add(numericLinethickness);
                 }
             }
-            if ((flags & BasicSymbolControlFlags.LineColor) > 0)
+            if ((flags & BasicSymbolControlFlags.FillColor) > 0)
             {
                 colorEditSymbol.Enabled = bEnable;
                 if (!bEnable)

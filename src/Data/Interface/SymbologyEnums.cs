@@ -134,11 +134,10 @@ namespace LANNOLOR.MapSuite.UserControls.Symbology.Data.Interface
     [Flags]
     public enum BasicSymbolControlFlags
     {
-        FillColor = 1,
         /// <summary>
-        /// A line's colour is its FillColor.
+        /// The fill colour; a line's colour.
         /// </summary>
-        LineColor = FillColor,
+        FillColor = 1,
         OutlineColor = 2,
         PointSize = 4,
         OutlineThickness = 8,
